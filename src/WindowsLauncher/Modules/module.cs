@@ -4,18 +4,23 @@ using System.Runtime.CompilerServices;
 
 internal partial class Module
 {
+	[DllImport("kernel32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern int InterlockedIncrement(int* p0);
 
+	[DllImport("oleaut32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern int VariantCopy(tagVARIANT* p0, tagVARIANT* p1);
 
+	[DllImport("oleaut32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern void VariantInit(tagVARIANT* p0);
 
+	[DllImport("comsuppw")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static extern void _com_issue_error(int p0);
 
+	[DllImport("msvcrt")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern void delete(void* p0);
 
@@ -37,21 +42,25 @@ internal partial class Module
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static extern uint GetThreadLocale();
 
+	[DllImport("msvcrt")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern void AtlTraceVA(uint p0, sbyte* p1, int p2, uint p3, uint p4, sbyte* p5, sbyte* p6);
 
+	[DllImport("oleaut32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern uint SysStringByteLen(ushort* p0);
 
+	[DllImport("oleaut32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern ushort* SysAllocStringByteLen(sbyte* p0, uint p1);
 
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern int bhy(ATL._ATL_WIN_MODULE70* p0);
 
+	[DllImport("msvcrt")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern void* memset(void* p0, int p1, uint p2);
 
@@ -67,6 +76,7 @@ internal partial class Module
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static extern uint GetVersion();
 
+	[DllImport("kernel32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern int MultiByteToWideChar(uint p0, uint p1, sbyte* p2, int p3, ushort* p4, int p5);
 
@@ -82,6 +92,7 @@ internal partial class Module
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static extern int _resetstkoflw();
 
+	[DllImport("kernel32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern int WideCharToMultiByte(uint p0, uint p1, ushort* p2, int p3, sbyte* p4, int p5, sbyte* p6, int* p7);
 
@@ -103,63 +114,81 @@ internal partial class Module
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern sbyte* CharUpperA(sbyte* p0);
 
+	[DllImport("msvcrt")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern uint strlen(sbyte* p0);
 
+	[DllImport("msvcrt")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern int fclose(_iobuf* p0);
 
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern int strncmp(sbyte* p0, sbyte* p1, uint p2);
 
+	[DllImport("msvcrt")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern sbyte* strtok(sbyte* p0, sbyte* p1);
 
+	[DllImport("msvcrt")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern sbyte* fgets(sbyte* p0, int p1, _iobuf* p2);
 
+	[DllImport("msvcrt")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern sbyte* strcpy(sbyte* p0, sbyte* p1);
 
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern void _assert(sbyte* p0, sbyte* p1, uint p2);
 
+	[DllImport("comsuppw")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern ushort* bia(sbyte* p0);
 
+	[DllImport("kernel32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern int InterlockedDecrement(int* p0);
 
+	[DllImport("comsuppw")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern sbyte* bib(ushort* p0);
 
+	[DllImport("msvcrt")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern void* @new(uint p0);
 
+	[DllImport("oleaut32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern void SysFreeString(ushort* p0);
 
+	[DllImport("msvcrt")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern int strcmp(sbyte* p0, sbyte* p1);
 
+	[DllImport("ole32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static extern void CoUninitialize();
 
+	[DllImport("ole32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern int CoInitialize(void* p0);
 
+	[DllImport("msvcrt")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern _iobuf* fopen(sbyte* p0, sbyte* p1);
 
+	[DllImport("msvcrt")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern sbyte* strstr(sbyte* p0, sbyte* p1);
 
+	[DllImport("msvcrt")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern sbyte* strchr(sbyte* p0, int p1);
 
+	[DllImport("msvcrt")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern void* malloc(uint p0);
 
+	[DllImport("msvcrt")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern void free(void* p0);
 
@@ -172,21 +201,26 @@ internal partial class Module
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern int OleRun(IUnknown* p0);
 
+	[DllImport("ole32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern int CoCreateInstance(_GUID* p0, IUnknown* p1, uint p2, _GUID* p3, void** p4);
 
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static extern void bic();
 
+	[DllImport("msvcrt")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern sbyte* asctime(tm* p0);
 
+	[DllImport("msvcrt", EntryPoint = "_localtime32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern tm* localtime(int* p0);
 
+	[DllImport("msvcrt", EntryPoint = "_time32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern int time(int* p0);
 
+	[DllImport("msvcrt")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern int stricmp(sbyte* p0, sbyte* p1);
 
@@ -196,15 +230,18 @@ internal partial class Module
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern int fflush(_iobuf* p0);
 
+	[DllImport("oleaut32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern int VariantClear(tagVARIANT* p0);
 
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern void* bie(uint p0);
 
+	[DllImport("msvcrt")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern sbyte* strcat(sbyte* p0, sbyte* p1);
 
+	[DllImport("oleaut32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern ushort* SysAllocString(ushort* p0);
 
@@ -235,15 +272,18 @@ internal partial class Module
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern void _com_issue_errorex(int p0, IUnknown* p1, _GUID* p2);
 
+	[DllImport("msvcrt")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern void* memcpy(void* p0, void* p1, uint p2);
 
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern int IsBadStringPtrA(sbyte* p0, uint p1);
 
+	[DllImport("msvcrt")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern void* memmove(void* p0, void* p1, uint p2);
 
+	[DllImport("msvcrt")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern int _mbscmp(byte* p0, byte* p1);
 
@@ -259,60 +299,76 @@ internal partial class Module
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern uint _mbscspn(byte* p0, byte* p1);
 
+	[DllImport("msvcrt")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern byte* _mbslwr(byte* p0);
 
+	[DllImport("oleaut32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern ushort* SysAllocStringLen(ushort* p0, uint p1);
 
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern int VariantChangeType(tagVARIANT* p0, tagVARIANT* p1, ushort p2, ushort p3);
 
+	[DllImport("msvcrt")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern byte* _mbsinc(byte* p0);
 
+	[DllImport("msvcrt")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern byte* _mbschr(byte* p0, uint p1);
 
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static extern void bif();
 
+	[DllImport("odbc32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern short SQLGetDiagRec(short p0, void* p1, short p2, byte* p3, int* p4, byte* p5, short p6, short* p7);
 
+	[DllImport("odbc32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern short SQLConnect(void* p0, byte* p1, short p2, byte* p3, short p4, byte* p5, short p6);
 
+	[DllImport("odbc32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern short SQLAllocConnect(void* p0, void** p1);
 
+	[DllImport("odbc32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern short SQLAllocEnv(void** p0);
 
+	[DllImport("odbc32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern short SQLFreeEnv(void* p0);
 
+	[DllImport("odbc32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern short SQLFreeConnect(void* p0);
 
+	[DllImport("odbc32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern short SQLFreeStmt(void* p0, ushort p1);
 
+	[DllImport("odbc32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern short SQLDescribeCol(void* p0, ushort p1, byte* p2, short p3, short* p4, short* p5, uint* p6, short* p7, short* p8);
 
+	[DllImport("odbc32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern short SQLNumResultCols(void* p0, short* p1);
 
+	[DllImport("odbc32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern short SQLExecDirect(void* p0, byte* p1, int p2);
 
+	[DllImport("odbc32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern short SQLAllocHandle(short p0, void* p1, void** p2);
 
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static extern void big();
 
+	[DllImport("oleaut32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern uint SysStringLen(ushort* p0);
 

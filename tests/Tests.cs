@@ -1,0 +1,217 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+
+// Runs every static method named Test*, under mono with stubs/ set up by ./run, and prints "N passed, N failed".
+internal static unsafe class Tests
+{
+	static string dir = Path.Combine(Path.GetTempPath(), "windowslauncher-tests");
+
+	static int Main()
+	{
+		int passed = 0, failed = 0;
+		Directory.CreateDirectory(dir);
+		foreach (MethodInfo test in typeof(Tests).GetMethods(BindingFlags.Static | BindingFlags.NonPublic))
+		{
+			if (!test.Name.StartsWith("Test"))
+				continue;
+			try
+			{
+				test.Invoke(null, null);
+				passed++;
+				Console.WriteLine("ok   " + test.Name);
+			}
+			catch (TargetInvocationException e)
+			{
+				failed++;
+				Console.WriteLine("FAIL " + test.Name + ": " + e.InnerException.Message);
+			}
+		}
+		Console.WriteLine(passed + " passed, " + failed + " failed");
+		return failed == 0 ? 0 : 1;
+	}
+
+	static void Is(object expected, object actual, string what)
+	{
+		if (!Equals(expected, actual))
+			throw new Exception(what + ": expected " + expected + ", got " + actual);
+	}
+
+	static void Has(string text, string part)
+	{
+		if (!text.Contains(part))
+			throw new Exception("no " + part + " in:\n" + text);
+	}
+
+	static sbyte* S(string s) => Module.bio(s);
+	static string Str(void* p) => new string((sbyte*)p);
+	static string Str(ATL.cm* p) => new string(Module.bbn((ATL.cu*)p));
+	static int Int(void* p, int offset) => *(int*)((byte*)p + offset);
+
+	// The program as a process on the sample settings, key=value lines replacing theirs; its status and output.
+	static int Run(string change, out string output)
+	{
+		string settings = Path.Combine(dir, "test.ini");
+		File.WriteAllText(settings, File.ReadAllText("stubs/sample.ini") + change + "\n");
+		var start = new ProcessStartInfo("mono", typeof(Module).Assembly.Location + " " + settings)
+		{
+			UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, WorkingDirectory = dir
+		};
+		using (Process p = Process.Start(start))
+		{
+			output = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
+			p.WaitForExit();
+			return p.ExitCode;
+		}
+	}
+
+	static string Psql(string sql)
+	{
+		var start = new ProcessStartInfo("psql", "\"host=localhost dbname=foodmart user=msas password=msas\" -tAc \"" + sql + "\"")
+		{
+			UseShellExecute = false, RedirectStandardOutput = true
+		};
+		using (Process p = Process.Start(start))
+			return p.StandardOutput.ReadToEnd().Trim();
+	}
+
+	// An MSASCon set up for the sample, as the start sets it up.
+	static MSASCon* Sample()
+	{
+		MSASCon* con = (MSASCon*)Module.@new(1092u);
+		Module.memset(con, 0, 1092u);
+		Module.avg((MSSQLCon*)((byte*)con + 904));
+		Module.avo(con, S("localhost"));
+		Module.avp(con, S("FoodMart"));
+		Module.avq(con, S("Sales"));
+		Module.avr(con, S("FoodMart"));
+		Module.avs(con, S("msas"));
+		Module.avt(con, S("msas"));
+		return con;
+	}
+
+	static void TestCStringTrimLowerCopyAndAppend()
+	{
+		ATL.cm a, b;
+		Module.awx(&a);
+		Module.bbc(&a, S(" \"Sales\"  "));
+		Module.bbj(Module.bbk(&a, S(" \"")));
+		Is("sales", Str(&a), "trimmed and in lower case");
+		Module.awx(&b, &a);
+		Is(Str(Module.bbn((ATL.cu*)&a)), Str(Module.bbn((ATL.cu*)&b)), "copy");
+		Is(2, Int(Module.axw((ATL.cu*)&a), 12), "references of a shared copy");
+		Module.bbd(&b, S("_view_of_the_fact_table"));
+		Module.bbd(&b, S("_number_1"));
+		Is("sales", Str(&a), "the original after the copy changed");
+		Is("sales_view_of_the_fact_table_number_1", Str(&b), "appended");
+		Is(1, Int(Module.axw((ATL.cu*)&a), 12), "references after the fork");
+		Module.bbc(&b, &a);
+		Is("sales", Str(&b), "assigned");
+		Is(false, Module.bbm(&a, S("sales")), "compared");
+	}
+
+	static void TestBstrFromCharsAndJoined()
+	{
+		_bstr_t a, b;
+		Module.aso(Module.asm(&a), S("Sales"));
+		Module.aso(Module.asm(&b), S("Model"));
+		_bstr_t.Data_t* joined = Module.ass((_bstr_t.Data_t*)Module.@new(12u), &a, &b);
+		Is(10u, Module.bgx(joined), "length");
+		Is("SalesModel", Str(Module.asv(joined)), "joined");
+	}
+
+	static void TestStringTrim()
+	{
+		sbyte* s = S("   Sales Cube  \n");
+		Module.StringTrim(s);
+		Is("Sales Cube", Str(s), "trimmed");
+	}
+
+	static void TestAyrPrecisionAndScale()
+	{
+		int scale = -1;
+		short precision = -1;
+		foreach (int[] t in new[] { new[] { 3, 15, 0 }, new[] { 5, 25, 6 }, new[] { 135, 16, 3 }, new[] { 129, -1, -1 } })
+		{
+			scale = -1;
+			precision = -1;
+			Module.ayr(null, (short)t[0], &scale, &precision);
+			Is(t[1] + "," + t[2], precision + "," + scale, "type " + t[0]);
+		}
+	}
+
+	static TypeNode* Node(string name, int type)
+	{
+		TypeNode* node = (TypeNode*)Module.@new(196u);
+		Module.memset(node, 0, 196u);
+		Module.strcpy((sbyte*)node + 4, S(name));
+		*(int*)((byte*)node + 176) = type;
+		return node;
+	}
+
+	static void TestAzbReplacesSourceColumnsAndDropsDuplicates()
+	{
+		MsasViewInfo* view = (MsasViewInfo*)Module.@new(252u);
+		Module.memset(view, 0, 252u);
+		foreach (var n in new[] { ("a", -999), ("b", -999), ("c", -999), ("b", 3), ("c", 5), ("b", 129), ("d", 7) })
+			Module.azb(null, view, Node(n.Item1, n.Item2));
+		string list = "";
+		for (byte* node = (byte*)Int(view, 244); node != null; node = (byte*)Int(node, 192))
+			list += Str(node + 4) + Int(node, 176) + " ";
+		Is("a-999 b3 c5 d7 ", list, "columns");
+	}
+
+	static void TestAzcFindsViews()
+	{
+		MSASCon* con = Sample();
+		Module.strcpy((sbyte*)con + 191, S("sales_v0"));
+		Mappings* mapping = (Mappings*)Module.@new(164u);
+		Module.strcpy((sbyte*)mapping, S("customer"));
+		Module.strcpy((sbyte*)mapping + 80, S("customer_v1"));
+		*(int*)((byte*)mapping + 160) = 0;
+		*(int*)((byte*)con + 900) = (int)mapping;
+		sbyte* view = (sbyte*)Module.@new(80u);
+		Is(true, Module.azc(con, S("customer"), view) && Str(view) == "customer_v1", "a mapped table");
+		Is(true, Module.azc(con, S("sales_v0"), view) && Str(view) == "sales_v0", "the fact table's view");
+		Is(false, Module.azc(con, S("product"), view), "a table with no view");
+	}
+
+	static void TestBgrNumbersTables()
+	{
+		MSSQLCon* sql = (MSSQLCon*)Module.@new(176u);
+		Module.memset(sql, 0, 176u);
+		Module.avg(sql);
+		Is("0 1 0 2", Module.bgr(sql, S("sales")) + " " + Module.bgr(sql, S("customer")) + " " + Module.bgr(sql, S("sales")) + " " + Module.bgr(sql, S("product")), "numbers");
+	}
+
+	static void TestBhdWritesModelAndMeta()
+	{
+		XMLGen* xml = (XMLGen*)Module.@new(12u);
+		Module.memset(xml, 0, 12u);
+		Module.avl(xml, S(Path.Combine(dir, "model")));
+		Module.avm(xml, S(Path.Combine(dir, "meta")));
+		MSASInfo* info = (MSASInfo*)Module.@new(4 * 92u);
+		MsasJoinInfo* joins = (MsasJoinInfo*)Module.@new(4 * 160u);
+		Module.memset(info, 0, 4 * 92u);
+		Module.memset(joins, 0, 4 * 160u);
+		string[] names = { "sales_v0", "customer_v1", "Store", "Gender" };
+		int[] tables = { 0, 1, 0, -1 };
+		for (int i = 0; i < 4; i++)
+		{
+			Module.strcpy((sbyte*)info + i * 92, S(names[i]));
+			*(int*)((byte*)info + i * 92 + 88) = tables[i];
+		}
+		*(int*)((byte*)info + 80) = 2;
+		*(int*)((byte*)info + 84) = 1;
+		*(int*)((byte*)info + 92 + 80) = 3;
+		Module.strcpy((sbyte*)joins + 160, S("cust"));
+		Module.strcpy((sbyte*)joins + 240, S("id"));
+		Module.bhd(xml, info, joins, 3, S("FoodMart"), S("msas"));
+		string model = File.ReadAllText(Path.Combine(dir, "model.xml")), meta = File.ReadAllText(Path.Combine(dir, "meta.xml"));
+		Has(model, "dsn=\"FoodMart\" user=\"msas\">\n  <FactTable commands=\"1\" name=\"sales_v0\"/>\n  <Table levels=\"3\" name=\"customer_v1\"/>\n  <Measures count=\"2\"/>\n"
+			+ "  <Join table=\"msas.customer_v1\" column=\"id\" factTable=\"msas.sales_v0\" factColumn=\"cust\"/>\n</Metadata>\n");
+		Has(meta, "  <Tables>\n    <LogicalTable name=\"sales_v0\"/>\n    <LogicalTable name=\"customer_v1\"/>\n    <LogicalTable name=\"Store\"/>\n"
+			+ "    <Dimension number=\"3\" name=\"Gender\" table=\"customer_v1\"/>\n  </Tables>\n</Metadata>\n");
+	}
+}
