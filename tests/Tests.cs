@@ -214,4 +214,28 @@ internal static unsafe class Tests
 		Has(meta, "  <Tables>\n    <LogicalTable name=\"sales_v0\"/>\n    <LogicalTable name=\"customer_v1\"/>\n    <LogicalTable name=\"Store\"/>\n"
 			+ "    <Dimension number=\"3\" name=\"Gender\" table=\"customer_v1\"/>\n  </Tables>\n</Metadata>\n");
 	}
+
+	static void TestCubeReadsTheRepository()
+	{
+		MSASCon* con = Sample();
+		MSASInfo* info;
+		MsasJoinInfo* joins;
+		Is(4, Module.biw(con, &info, &joins), "dimensions");
+		string entries = "";
+		for (int i = 0; i <= 4; i++)
+			entries += Str((byte*)info + i * 92) + " " + Int(info, i * 92 + 80) + " " + Int(info, i * 92 + 88) + ", ";
+		Is("sales 2 0, customer 3 1, product 2 2, Gender 1 -1, Store 1 0, ", entries, "entries");
+		Is(1, Int(info, 84), "commands");
+		Is("customer_id=customer_id product_id=product_id", Str((byte*)joins + 160) + "=" + Str((byte*)joins + 240) + " " + Str((byte*)joins + 320) + "=" + Str((byte*)joins + 400), "joins");
+		string views = "";
+		for (byte* view = (byte*)Int(con, 12); view != null; view = (byte*)Int(view, 248))
+		{
+			views += Str(view) + ":";
+			for (byte* node = (byte*)Int(view, 244); node != null; node = (byte*)Int(node, 192))
+				views += " " + Str(node + 4) + " " + Int(node, 176) + " " + *(short*)(node + 180) + "," + Int(node, 184);
+			views += "; ";
+		}
+		Is("sales: units 3 15,0 amount 5 25,6 store_id 3 15,0; customer: country 129 0,0 city 129 0,0 customer_id 3 15,0 gender 129 0,0; "
+			+ "product: category 129 0,0 price 5 25,6; ", views, "views");
+	}
 }
