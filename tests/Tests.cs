@@ -238,4 +238,18 @@ internal static unsafe class Tests
 		Is("sales: units 3 15,0 amount 5 25,6 store_id 3 15,0; customer: country 129 0,0 city 129 0,0 customer_id 3 15,0 gender 129 0,0; "
 			+ "product: category 129 0,0 price 5 25,6; ", views, "views");
 	}
+
+	static void TestViewsOverTheSourceTables()
+	{
+		MSASCon* con = Sample();
+		MSASInfo* info;
+		MsasJoinInfo* joins;
+		Module.biw(con, &info, &joins);
+		Is(true, Module.bjd((MSSQLCon*)((byte*)con + 904)) && Module.bjg(con), "views made");
+		Module.bje((MSSQLCon*)((byte*)con + 904));
+		sbyte* view = (sbyte*)Module.@new(80u);
+		Is(true, Module.azc(con, S("product"), view) && Str(view) == "product_v2", "the product table's view");
+		Is("sales_v0", Str((byte*)con + 191), "the fact table's view");
+		Is("Tea|2.500000", Psql("SELECT category, price FROM msas.product_v2 WHERE product_id = 10"), "a row through the view");
+	}
 }
