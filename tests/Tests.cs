@@ -28,6 +28,7 @@ internal static unsafe class Tests
 				Console.WriteLine("FAIL " + test.Name + ": " + e.InnerException.Message);
 			}
 		}
+		Module.fflush(null);
 		Console.WriteLine(passed + " passed, " + failed + " failed");
 		return failed == 0 ? 0 : 1;
 	}
@@ -251,5 +252,30 @@ internal static unsafe class Tests
 		Is(true, Module.azc(con, S("product"), view) && Str(view) == "product_v2", "the product table's view");
 		Is("sales_v0", Str((byte*)con + 191), "the fact table's view");
 		Is("Tea|2.500000", Psql("SELECT category, price FROM msas.product_v2 WHERE product_id = 10"), "a row through the view");
+	}
+
+	static void TestStartWritesViewsAndXml()
+	{
+		Psql("DROP VIEW IF EXISTS msas.sales_v0, msas.customer_v1, msas.product_v2");
+		Is(0, Run("", out string output), "status, with output " + output);
+		Is("customer_v1 product_v2 sales_v0", Psql("SELECT string_agg(table_name, ' ' ORDER BY table_name) FROM information_schema.views WHERE table_schema = 'msas'"), "views");
+		string model = File.ReadAllText(Path.Combine(dir, "SalesModel.xml")), meta = File.ReadAllText(Path.Combine(dir, "SalesMeta.xml"));
+		Has(model, "<Metadata name=\"SalesModel\" dsn=\"FoodMart\" user=\"msas\">\n  <FactTable commands=\"1\" name=\"sales_v0\"/>\n"
+			+ "  <Table levels=\"3\" name=\"customer_v1\"/>\n  <Table levels=\"2\" name=\"product_v2\"/>\n  <Measures count=\"2\"/>\n"
+			+ "  <Join table=\"msas.customer_v1\" column=\"customer_id\" factTable=\"msas.sales_v0\" factColumn=\"customer_id\"/>\n"
+			+ "  <Join table=\"msas.product_v2\" column=\"product_id\" factTable=\"msas.sales_v0\" factColumn=\"product_id\"/>\n</Metadata>\n");
+		Has(meta, "<Metadata name=\"SalesMeta\" dsn=\"FoodMart\" user=\"msas\">\n  <Tables>\n    <LogicalTable name=\"sales_v0\"/>\n"
+			+ "    <LogicalTable name=\"customer_v1\"/>\n    <LogicalTable name=\"product_v2\"/>\n    <LogicalTable name=\"Store\"/>\n"
+			+ "    <Dimension number=\"3\" name=\"Gender\" table=\"customer_v1\"/>\n  </Tables>\n</Metadata>\n");
+	}
+
+	static void TestStartErrors()
+	{
+		Is(1, Module.bjh(S(Path.Combine(dir, "none.ini"))), "a settings file that does not exist");
+		File.WriteAllText(Path.Combine(dir, "server.ini"), "Server=localhost\n");
+		Is(1, Module.bjh(S(Path.Combine(dir, "server.ini"))), "settings with no cube");
+		Is(true, Run("Cube=Nowhere", out string output) != 0 && output.Contains("cube Nowhere not found"), "a cube not found: " + output);
+		Is(true, Run("Database=Nowhere", out output) != 0 && output.Contains("database Nowhere not found"), "a database not found: " + output);
+		Is(true, Run("SQLDSN=Nowhere", out output) != 0 && output.Contains("ODBC error IM002"), "a DSN that does not connect: " + output);
 	}
 }

@@ -227,6 +227,7 @@ internal partial class Module
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern void bid(void* p0);
 
+	[DllImport("msvcrt")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern int fflush(_iobuf* p0);
 
