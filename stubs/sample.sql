@@ -9,3 +9,10 @@ INSERT INTO customer VALUES (1, 'Ann', 'Lyon', 'France', 'F'), (2, 'Bob', 'Leeds
 INSERT INTO product VALUES (10, 'Tea', 2.5), (11, 'Bread', 1.25);
 INSERT INTO sales VALUES (1, 10, 100, 3, 7.50), (2, 11, 100, 2, 2.50), (2, 10, 200, 1, 2.50);
 GRANT SELECT ON sales, customer, product TO msas;
+-- SQL Server casts a date to a number of days (since 1900), as the views do for ADO date types; PostgreSQL gets the same casts.
+CREATE OR REPLACE FUNCTION days(date) RETURNS numeric AS 'SELECT ($1 - date ''1900-01-01'')::numeric' LANGUAGE sql IMMUTABLE;
+CREATE OR REPLACE FUNCTION days(timestamp) RETURNS numeric AS 'SELECT extract(epoch FROM $1 - timestamp ''1900-01-01'') / 86400' LANGUAGE sql IMMUTABLE;
+DROP CAST IF EXISTS (date AS numeric) CASCADE;
+DROP CAST IF EXISTS (timestamp AS numeric) CASCADE;
+CREATE CAST (date AS numeric) WITH FUNCTION days(date);
+CREATE CAST (timestamp AS numeric) WITH FUNCTION days(timestamp);

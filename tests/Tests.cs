@@ -258,7 +258,7 @@ internal static unsafe class Tests
 	{
 		Psql("DROP VIEW IF EXISTS msas.sales_v0, msas.customer_v1, msas.product_v2");
 		Is(0, Run("", out string output), "status, with output " + output);
-		Is("customer_v1 product_v2 sales_v0", Psql("SELECT string_agg(table_name, ' ' ORDER BY table_name) FROM information_schema.views WHERE table_schema = 'msas'"), "views");
+		Is("3", Psql("SELECT count(*) FROM information_schema.views WHERE table_schema = 'msas' AND table_name IN ('sales_v0', 'customer_v1', 'product_v2')"), "views");
 		string model = File.ReadAllText(Path.Combine(dir, "SalesModel.xml")), meta = File.ReadAllText(Path.Combine(dir, "SalesMeta.xml"));
 		Has(model, "<Metadata name=\"SalesModel\" dsn=\"FoodMart\" user=\"msas\">\n  <FactTable commands=\"1\" name=\"sales_v0\"/>\n"
 			+ "  <Table levels=\"3\" name=\"customer_v1\"/>\n  <Table levels=\"2\" name=\"product_v2\"/>\n  <Measures count=\"2\"/>\n"

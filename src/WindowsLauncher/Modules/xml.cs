@@ -8,7 +8,10 @@ internal partial class Module
 		strcat(strcpy(path, name), bio(".xml"));
 		*(int*)@this = (int)fopen(path, bio("w"));
 		if (*(int*)@this == 0)
+		{
+			printf(bio("cannot write %s\n"), path, null);
 			_com_issue_error(-2147024891);
+		}
 		int now;
 		time(&now);
 		fprintf((_iobuf*)*(int*)@this, bio("<?xml version=\"1.0\"?>\n<!-- written %s-->\n<Metadata name=\"%s\" dsn=\"%s\" user=\"%s\">\n"), asctime(localtime(&now)), name, szDSN, szUID);
