@@ -156,16 +156,6 @@ unsigned SysStringByteLen(uint16_t *b) { return b ? ((uint32_t *)b)[-1] : 0; }
 unsigned SysStringLen(uint16_t *b) { return SysStringByteLen(b) / 2; }
 void SysFreeString(uint16_t *b) { if (b) free((uint32_t *)b - 1); }
 
-uint16_t *SysAllocString(const uint16_t *s)
-{
-    unsigned n = 0;
-    if (!s)
-        return NULL;
-    while (s[n])
-        n++;
-    return SysAllocStringLen(s, n);
-}
-
 /* A VARIANT of the 32-bit program: 16 bytes, vt at +0, the value (a 32-bit pointer for VT_BSTR, VT_DISPATCH, VT_UNKNOWN) at +8. */
 typedef struct { uint16_t vt, r1, r2, r3; uint32_t val, hi; } VARIANT;
 
@@ -180,18 +170,6 @@ int VariantClear(VARIANT *v)
     else if ((v->vt == 9 || v->vt == 13) && v->val)
         call(v->val, 2);
     v->vt = 0;
-    return 0;
-}
-
-int VariantCopy(VARIANT *d, VARIANT *s)
-{
-    VariantClear(d);
-    *d = *s;
-    if (s->vt == 8) {
-        uint16_t *b = (uint16_t *)(uintptr_t)s->val;
-        d->val = (uint32_t)(uintptr_t)SysAllocStringByteLen((const char *)b, SysStringByteLen(b));
-    } else if ((s->vt == 9 || s->vt == 13) && s->val)
-        call(s->val, 1);
     return 0;
 }
 
@@ -223,10 +201,10 @@ void _com_issue_error(int hr)
     exit(1);
 }
 
-void _com_issue_errorex(int hr, void *punk, void *iid) { _com_issue_error(hr); }
 void _CxxThrowException(int *hr, void *info) { _com_issue_error(*hr); }
 
 /* msvcrt */
+int stricmp(const char *a, const char *b) { return strcasecmp(a, b); }
 int _mbscmp(const char *a, const char *b) { return strcmp(a, b); }
 char *_mbschr(const char *s, unsigned c) { return strchr(s, c); }
 char *_mbsinc(const char *s) { return (char *)s + 1; }
@@ -256,5 +234,3 @@ struct tm *_localtime32(const int *t)
 /* ole32 */
 int CoInitialize(void *p) { return 0; }
 void CoUninitialize(void) { }
-
-int stricmp(const char *a, const char *b) { return strcasecmp(a, b); }

@@ -8,7 +8,6 @@ internal partial class Module
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern int InterlockedIncrement(int* p0);
 
-	[DllImport("oleaut32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern int VariantCopy(tagVARIANT* p0, tagVARIANT* p1);
 
@@ -49,7 +48,6 @@ internal partial class Module
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern void AtlTraceVA(uint p0, sbyte* p1, int p2, uint p3, uint p4, sbyte* p5, sbyte* p6);
 
-	[DllImport("oleaut32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern uint SysStringByteLen(ushort* p0);
 
@@ -76,7 +74,6 @@ internal partial class Module
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static extern uint GetVersion();
 
-	[DllImport("kernel32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern int MultiByteToWideChar(uint p0, uint p1, sbyte* p2, int p3, ushort* p4, int p5);
 
@@ -242,7 +239,6 @@ internal partial class Module
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern sbyte* strcat(sbyte* p0, sbyte* p1);
 
-	[DllImport("oleaut32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern ushort* SysAllocString(ushort* p0);
 
@@ -304,7 +300,6 @@ internal partial class Module
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern byte* _mbslwr(byte* p0);
 
-	[DllImport("oleaut32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern ushort* SysAllocStringLen(ushort* p0, uint p1);
 
