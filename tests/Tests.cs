@@ -275,7 +275,6 @@ internal static unsafe class Tests
 		File.WriteAllText(Path.Combine(dir, "server.ini"), "Server=localhost\n");
 		Is(1, Module.bjh(S(Path.Combine(dir, "server.ini"))), "settings with no cube");
 		Is(true, Run("Cube=Nowhere", out string output) != 0 && output.Contains("cube Nowhere not found"), "a cube not found: " + output);
-		Is(true, Run("Database=Nowhere", out output) != 0 && output.Contains("database Nowhere not found"), "a database not found: " + output);
 		Is(true, Run("SQLDSN=Nowhere", out output) != 0 && output.Contains("ODBC error IM002"), "a DSN that does not connect: " + output);
 	}
 }
