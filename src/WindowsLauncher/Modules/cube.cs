@@ -161,7 +161,7 @@ internal partial class Module
 		int hr = bip((int)bbo((cn*)@this), 3, name, null);
 		SysFreeString(name);
 		if (hr < 0)
-			printf(bio("%s %s does not connect\n"), bio("server"), (sbyte*)@this + 41);
+			printf(bio("server %s does not connect\n"), (sbyte*)@this + 41, null);
 		asl(hr);
 		bir((int)bbo((cn*)@this), 5, axf(&coll));
 		bix(&coll, bio("database"), (sbyte*)@this + 91, &item);
