@@ -22,10 +22,15 @@ internal partial class Module
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern int printf(sbyte* p0, sbyte* p1, sbyte* p2);
 
-	// A string literal, in memory that native code may keep.
+	private static readonly System.Collections.Generic.Dictionary<string, System.IntPtr> literals = new System.Collections.Generic.Dictionary<string, System.IntPtr>();
+
+	// A string literal, in memory that native code may keep, made once for each literal.
 	public static unsafe sbyte* bio(string s)
 	{
-		return (sbyte*)Marshal.StringToHGlobalAnsi(s);
+		System.IntPtr p;
+		if (!literals.TryGetValue(s, out p))
+			literals[s] = p = Marshal.StringToHGlobalAnsi(s);
+		return (sbyte*)p;
 	}
 
 	[DllImport("odbc32")]
