@@ -19,8 +19,8 @@ typedef struct obj {
     struct obj *kids, *next, *owner;
 } obj;
 
-uint16_t *bia(const char *s);
-char *bib(uint16_t *b);
+uint16_t *ConvertStringToBSTR(const char *s);
+char *ConvertBSTRToString(uint16_t *b);
 void SysFreeString(uint16_t *b);
 static void *vtable[];
 
@@ -98,7 +98,7 @@ static obj *load(const char *path, const char *server)
 /* _Server::Connect: the repository's server, if it has the name asked for. */
 static int connect(obj *o, uint16_t *server)
 {
-    char *s = bib(server);
+    char *s = ConvertBSTRToString(server);
     obj *r = load(getenv("DSO_REPOSITORY"), s);
     free(s);
     if (!r)
@@ -107,7 +107,7 @@ static int connect(obj *o, uint16_t *server)
     return 0;
 }
 
-static int string(const char *s, uint16_t **out) { *out = bia(s); return 0; }
+static int string(const char *s, uint16_t **out) { *out = ConvertStringToBSTR(s); return 0; }
 static int name(obj *o, uint16_t **out) { return string(o->name, out); }
 static int text(obj *o, uint16_t **out) { return string(o->text, out); }
 static int join(obj *o, uint16_t **out) { return string(o->join, out); }
@@ -138,7 +138,7 @@ static int count(obj *c, int *out)
 /* _OlapCollection::Item, by a 1-based number or by name (a VT_BSTR), as a VT_DISPATCH. */
 static int item(obj *c, VARIANT *index, VARIANT *out)
 {
-    char *s = index->vt == 8 ? bib((uint16_t *)(uintptr_t)index->val) : NULL;
+    char *s = index->vt == 8 ? ConvertBSTRToString((uint16_t *)(uintptr_t)index->val) : NULL;
     int i = 0;
     obj *o;
     for (o = c->owner->kids; o; o = o->next)

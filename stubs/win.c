@@ -174,7 +174,7 @@ int VariantClear(VARIANT *v)
 }
 
 /* comsuppw: _com_util's conversions, and errors, that end the program as an uncaught C++ exception would. */
-uint16_t *bia(const char *s)
+uint16_t *ConvertStringToBSTR(const char *s)
 {
     if (!s)
         return NULL;
@@ -184,7 +184,7 @@ uint16_t *bia(const char *s)
     return b;
 }
 
-char *bib(uint16_t *b)
+char *ConvertBSTRToString(uint16_t *b)
 {
     if (!b)
         return NULL;

@@ -45,9 +45,9 @@ internal static unsafe class Tests
 			throw new Exception("no " + part + " in:\n" + text);
 	}
 
-	static sbyte* S(string s) => Module.bio(s);
+	static sbyte* S(string s) => Module.Literal(s);
 	static string Str(void* p) => new string((sbyte*)p);
-	static string Str(ATL.cm* p) => new string(Module.bbn((ATL.cu*)p));
+	static string Str(ATL.cm* p) => new string(Module.op_Implicit((ATL.cu*)p));
 	static int Int(void* p, int offset) => *(int*)((byte*)p + offset);
 
 	// The program as a process on the sample settings, key=value lines replacing theirs; its status and output.
@@ -82,44 +82,44 @@ internal static unsafe class Tests
 	{
 		MSASCon* con = (MSASCon*)Module.@new(1092u);
 		Module.memset(con, 0, 1092u);
-		Module.avg((MSSQLCon*)((byte*)con + 904));
-		Module.avo(con, S("localhost"));
-		Module.avp(con, S("FoodMart"));
-		Module.avq(con, S("Sales"));
-		Module.avr(con, S("FoodMart"));
-		Module.avs(con, S("msas"));
-		Module.avt(con, S("msas"));
+		Module.Construct((MSSQLCon*)((byte*)con + 904));
+		Module.SetServerName(con, S("localhost"));
+		Module.SetDatabaseName(con, S("FoodMart"));
+		Module.SetCubeName(con, S("Sales"));
+		Module.SetDSN(con, S("FoodMart"));
+		Module.SetDBOwner(con, S("msas"));
+		Module.SetPassword(con, S("msas"));
 		return con;
 	}
 
 	static void TestCStringTrimLowerCopyAndAppend()
 	{
 		ATL.cm a, b;
-		Module.awx(&a);
-		Module.bbc(&a, S(" \"Sales\"  "));
-		Module.bbj(Module.bbk(&a, S(" \"")));
+		Module.Construct(&a);
+		Module.op_Assign(&a, S(" \"Sales\"  "));
+		Module.MakeLower(Module.Trim(&a, S(" \"")));
 		Is("sales", Str(&a), "trimmed and in lower case");
-		Module.awx(&b, &a);
-		Is(Str(Module.bbn((ATL.cu*)&a)), Str(Module.bbn((ATL.cu*)&b)), "copy");
-		Is(2, Int(Module.axw((ATL.cu*)&a), 12), "references of a shared copy");
-		Module.bbd(&b, S("_view_of_the_fact_table"));
-		Module.bbd(&b, S("_number_1"));
+		Module.Construct(&b, &a);
+		Is(Str(Module.op_Implicit((ATL.cu*)&a)), Str(Module.op_Implicit((ATL.cu*)&b)), "copy");
+		Is(2, Int(Module.GetData((ATL.cu*)&a), 12), "references of a shared copy");
+		Module.op_AdditionAssignment(&b, S("_view_of_the_fact_table"));
+		Module.op_AdditionAssignment(&b, S("_number_1"));
 		Is("sales", Str(&a), "the original after the copy changed");
 		Is("sales_view_of_the_fact_table_number_1", Str(&b), "appended");
-		Is(1, Int(Module.axw((ATL.cu*)&a), 12), "references after the fork");
-		Module.bbc(&b, &a);
+		Is(1, Int(Module.GetData((ATL.cu*)&a), 12), "references after the fork");
+		Module.op_Assign(&b, &a);
 		Is("sales", Str(&b), "assigned");
-		Is(false, Module.bbm(&a, S("sales")), "compared");
+		Is(false, Module.op_Inequality(&a, S("sales")), "compared");
 	}
 
 	static void TestBstrFromCharsAndJoined()
 	{
 		_bstr_t a, b;
-		Module.aso(Module.asm(&a), S("Sales"));
-		Module.aso(Module.asm(&b), S("Model"));
-		_bstr_t.Data_t* joined = Module.ass((_bstr_t.Data_t*)Module.@new(12u), &a, &b);
-		Is(10u, Module.bgx(joined), "length");
-		Is("SalesModel", Str(Module.asv(joined)), "joined");
+		Module.op_Assign(Module.Construct(&a), S("Sales"));
+		Module.op_Assign(Module.Construct(&b), S("Model"));
+		_bstr_t.Data_t* joined = Module.Construct((_bstr_t.Data_t*)Module.@new(12u), &a, &b);
+		Is(10u, Module.Length(joined), "length");
+		Is("SalesModel", Str(Module.GetString(joined)), "joined");
 	}
 
 	static void TestStringTrim()
@@ -137,7 +137,7 @@ internal static unsafe class Tests
 		{
 			scale = -1;
 			precision = -1;
-			Module.ayr(null, (short)t[0], &scale, &precision);
+			Module.GetPrecisionAndScale(null, (short)t[0], &scale, &precision);
 			Is(t[1] + "," + t[2], precision + "," + scale, "type " + t[0]);
 		}
 	}
@@ -156,7 +156,7 @@ internal static unsafe class Tests
 		MsasViewInfo* view = (MsasViewInfo*)Module.@new(252u);
 		Module.memset(view, 0, 252u);
 		foreach (var n in new[] { ("a", -999), ("b", -999), ("c", -999), ("b", 3), ("c", 5), ("b", 129), ("d", 7) })
-			Module.azb(null, view, Node(n.Item1, n.Item2));
+			Module.AddTypeNode(null, view, Node(n.Item1, n.Item2));
 		string list = "";
 		for (byte* node = (byte*)Int(view, 244); node != null; node = (byte*)Int(node, 192))
 			list += Str(node + 4) + Int(node, 176) + " ";
@@ -173,25 +173,25 @@ internal static unsafe class Tests
 		*(int*)((byte*)mapping + 160) = 0;
 		*(int*)((byte*)con + 900) = (int)mapping;
 		sbyte* view = (sbyte*)Module.@new(80u);
-		Is(true, Module.azc(con, S("customer"), view) && Str(view) == "customer_v1", "a mapped table");
-		Is(true, Module.azc(con, S("sales_v0"), view) && Str(view) == "sales_v0", "the fact table's view");
-		Is(false, Module.azc(con, S("product"), view), "a table with no view");
+		Is(true, Module.GetViewName(con, S("customer"), view) && Str(view) == "customer_v1", "a mapped table");
+		Is(true, Module.GetViewName(con, S("sales_v0"), view) && Str(view) == "sales_v0", "the fact table's view");
+		Is(false, Module.GetViewName(con, S("product"), view), "a table with no view");
 	}
 
 	static void TestBgrNumbersTables()
 	{
 		MSSQLCon* sql = (MSSQLCon*)Module.@new(176u);
 		Module.memset(sql, 0, 176u);
-		Module.avg(sql);
-		Is("0 1 0 2", Module.bgr(sql, S("sales")) + " " + Module.bgr(sql, S("customer")) + " " + Module.bgr(sql, S("sales")) + " " + Module.bgr(sql, S("product")), "numbers");
+		Module.Construct(sql);
+		Is("0 1 0 2", Module.GetTableIndex(sql, S("sales")) + " " + Module.GetTableIndex(sql, S("customer")) + " " + Module.GetTableIndex(sql, S("sales")) + " " + Module.GetTableIndex(sql, S("product")), "numbers");
 	}
 
 	static void TestBhdWritesModelAndMeta()
 	{
 		XMLGen* xml = (XMLGen*)Module.@new(12u);
 		Module.memset(xml, 0, 12u);
-		Module.avl(xml, S(Path.Combine(dir, "model")));
-		Module.avm(xml, S(Path.Combine(dir, "meta")));
+		Module.SetModelName(xml, S(Path.Combine(dir, "model")));
+		Module.SetMetaName(xml, S(Path.Combine(dir, "meta")));
 		MSASInfo* info = (MSASInfo*)Module.@new(4 * 92u);
 		MsasJoinInfo* joins = (MsasJoinInfo*)Module.@new(4 * 160u);
 		Module.memset(info, 0, 4 * 92u);
@@ -208,7 +208,7 @@ internal static unsafe class Tests
 		*(int*)((byte*)info + 92 + 80) = 3;
 		Module.strcpy((sbyte*)joins + 160, S("cust"));
 		Module.strcpy((sbyte*)joins + 240, S("id"));
-		Module.bhd(xml, info, joins, 3, S("FoodMart"), S("msas"));
+		Module.Generate(xml, info, joins, 3, S("FoodMart"), S("msas"));
 		string model = File.ReadAllText(Path.Combine(dir, "model.xml")), meta = File.ReadAllText(Path.Combine(dir, "meta.xml"));
 		Has(model, "dsn=\"FoodMart\" user=\"msas\">\n  <FactTable commands=\"1\" name=\"sales_v0\"/>\n  <Table levels=\"3\" name=\"customer_v1\"/>\n  <Measures count=\"2\"/>\n"
 			+ "  <Join table=\"msas.customer_v1\" column=\"id\" factTable=\"msas.sales_v0\" factColumn=\"cust\"/>\n</Metadata>\n");
@@ -221,7 +221,7 @@ internal static unsafe class Tests
 		MSASCon* con = Sample();
 		MSASInfo* info;
 		MsasJoinInfo* joins;
-		Is(4, Module.biw(con, &info, &joins), "dimensions");
+		Is(4, Module.ReadCube(con, &info, &joins), "dimensions");
 		string entries = "";
 		for (int i = 0; i <= 4; i++)
 			entries += Str((byte*)info + i * 92) + " " + Int(info, i * 92 + 80) + " " + Int(info, i * 92 + 88) + ", ";
@@ -245,11 +245,11 @@ internal static unsafe class Tests
 		MSASCon* con = Sample();
 		MSASInfo* info;
 		MsasJoinInfo* joins;
-		Module.biw(con, &info, &joins);
-		Is(true, Module.bjd((MSSQLCon*)((byte*)con + 904)) && Module.bjg(con), "views made");
-		Module.bje((MSSQLCon*)((byte*)con + 904));
+		Module.ReadCube(con, &info, &joins);
+		Is(true, Module.Connect((MSSQLCon*)((byte*)con + 904)) && Module.CreateViews(con), "views made");
+		Module.Disconnect((MSSQLCon*)((byte*)con + 904));
 		sbyte* view = (sbyte*)Module.@new(80u);
-		Is(true, Module.azc(con, S("product"), view) && Str(view) == "product_v2", "the product table's view");
+		Is(true, Module.GetViewName(con, S("product"), view) && Str(view) == "product_v2", "the product table's view");
 		Is("sales_v0", Str((byte*)con + 191), "the fact table's view");
 		Is("Tea|2.500000", Psql("SELECT category, price FROM msas.product_v2 WHERE product_id = 10"), "a row through the view");
 	}
@@ -271,9 +271,9 @@ internal static unsafe class Tests
 
 	static void TestStartErrors()
 	{
-		Is(1, Module.bjh(S(Path.Combine(dir, "none.ini"))), "a settings file that does not exist");
+		Is(1, Module.Run(S(Path.Combine(dir, "none.ini"))), "a settings file that does not exist");
 		File.WriteAllText(Path.Combine(dir, "server.ini"), "Server=localhost\n");
-		Is(1, Module.bjh(S(Path.Combine(dir, "server.ini"))), "settings with no cube");
+		Is(1, Module.Run(S(Path.Combine(dir, "server.ini"))), "settings with no cube");
 		Is(true, Run("Cube=Nowhere", out string output) != 0 && output.Contains("cube Nowhere not found"), "a cube not found: " + output);
 		Is(true, Run("SQLDSN=Nowhere", out output) != 0 && output.Contains("ODBC error IM002"), "a DSN that does not connect: " + output);
 	}

@@ -25,7 +25,7 @@ internal partial class Module
 	private static readonly System.Collections.Generic.Dictionary<string, System.IntPtr> literals = new System.Collections.Generic.Dictionary<string, System.IntPtr>();
 
 	// A string literal, in memory that native code may keep, made once for each literal.
-	public static unsafe sbyte* bio(string s)
+	public static unsafe sbyte* Literal(string s)
 	{
 		System.IntPtr p;
 		if (!literals.TryGetValue(s, out p))

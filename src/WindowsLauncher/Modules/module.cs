@@ -139,7 +139,7 @@ internal partial class Module
 
 	[DllImport("comsuppw")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	public static unsafe extern ushort* bia(sbyte* p0);
+	public static unsafe extern ushort* ConvertStringToBSTR(sbyte* p0);
 
 	[DllImport("kernel32")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
@@ -147,7 +147,7 @@ internal partial class Module
 
 	[DllImport("comsuppw")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	public static unsafe extern sbyte* bib(ushort* p0);
+	public static unsafe extern sbyte* ConvertBSTRToString(ushort* p0);
 
 	[DllImport("msvcrt")]
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
@@ -372,66 +372,66 @@ internal partial class Module
 	public static extern uint _mainCRTStartup();
 
 	// Methods
-	public static void asl(int hr)
+	public static void CheckError(int hr)
 	{
 		if (hr < 0)
 			_com_issue_error(hr);
 	}
 
-	public static unsafe _bstr_t* asm(_bstr_t* @this)
+	public static unsafe _bstr_t* Construct(_bstr_t* @this)
 	{
 		*(int*)@this = 0;
 		return @this;
 	}
 
-	public static unsafe _bstr_t* asm(_bstr_t* @this, _bstr_t* s)
+	public static unsafe _bstr_t* Construct(_bstr_t* @this, _bstr_t* s)
 	{
 		*(int*)@this = *(int*)s;
-		asq(@this);
+		AddRef(@this);
 		return @this;
 	}
 
-	public static unsafe void asn(_bstr_t* @this)
+	public static unsafe void Destroy(_bstr_t* @this)
 	{
-		asr(@this);
+		Free(@this);
 	}
 
-	public static unsafe void asq(_bstr_t* @this)
+	public static unsafe void AddRef(_bstr_t* @this)
 	{
 		if (*(int*)@this != 0)
-			ast((_bstr_t.Data_t*)*(int*)@this);
+			AddRef((_bstr_t.Data_t*)*(int*)@this);
 	}
 
-	public static unsafe void asr(_bstr_t* @this)
+	public static unsafe void Free(_bstr_t* @this)
 	{
 		if (*(int*)@this != 0)
 		{
-			asu((_bstr_t.Data_t*)*(int*)@this);
+			Release((_bstr_t.Data_t*)*(int*)@this);
 			*(int*)@this = 0;
 		}
 	}
 
-	public static unsafe _bstr_t.Data_t* ass(_bstr_t.Data_t* @this, sbyte* s)
+	public static unsafe _bstr_t.Data_t* Construct(_bstr_t.Data_t* @this, sbyte* s)
 	{
 		*(int*)((byte*)@this + 4) = 0;
 		*(int*)((byte*)@this + 8) = 1;
-		*(int*)@this = (int)bia(s);
+		*(int*)@this = (int)ConvertStringToBSTR(s);
 		return @this;
 	}
 
-	public static unsafe uint ast(_bstr_t.Data_t* @this)
+	public static unsafe uint AddRef(_bstr_t.Data_t* @this)
 	{
 		InterlockedIncrement((int*)((byte*)@this + 8));
 		return (uint)*(int*)((byte*)@this + 8);
 	}
 
-	public static unsafe uint asu(_bstr_t.Data_t* @this)
+	public static unsafe uint Release(_bstr_t.Data_t* @this)
 	{
 		int refCount;
 		if (InterlockedDecrement((int*)((byte*)@this + 8)) == 0)
 		{
 			if (@this != null)
-				atc(@this, 1u);
+				DeletingDestroy(@this, 1u);
 			refCount = 0;
 		}
 		else
@@ -441,25 +441,25 @@ internal partial class Module
 		return (uint)refCount;
 	}
 
-	public static unsafe sbyte* asv(_bstr_t.Data_t* @this)
+	public static unsafe sbyte* GetString(_bstr_t.Data_t* @this)
 	{
 		if (*(int*)((byte*)@this + 4) == 0)
-			*(int*)((byte*)@this + 4) = (int)bib((ushort*)*(int*)@this);
+			*(int*)((byte*)@this + 4) = (int)ConvertBSTRToString((ushort*)*(int*)@this);
 
 		return (sbyte*)*(int*)((byte*)@this + 4);
 	}
 
-	public static unsafe void* asw(uint sz)
+	public static unsafe void* OperatorNew(uint sz)
 	{
 		return @new(sz);
 	}
 
-	public static unsafe void asx(_bstr_t.Data_t* @this)
+	public static unsafe void Destroy(_bstr_t.Data_t* @this)
 	{
-		asy(@this);
+		Free(@this);
 	}
 
-	public static unsafe void asy(_bstr_t.Data_t* @this)
+	public static unsafe void Free(_bstr_t.Data_t* @this)
 	{
 		if (*(int*)@this != 0)
 			SysFreeString((ushort*)*(int*)@this);
@@ -468,29 +468,29 @@ internal partial class Module
 			delete((void*)*(int*)((byte*)@this + 4));
 	}
 
-	public static unsafe _variant_t* asz(_variant_t* @this, _variant_t* varSrc)
+	public static unsafe _variant_t* Construct(_variant_t* @this, _variant_t* varSrc)
 	{
 		VariantInit(unchecked((tagVARIANT*)(@this)));
-		asl(VariantCopy((tagVARIANT*)(@this), (tagVARIANT*)(varSrc)));
+		CheckError(VariantCopy((tagVARIANT*)(@this), (tagVARIANT*)(varSrc)));
 		return @this;
 	}
 
-	public static unsafe void* atc(_bstr_t.Data_t* @this, uint h)
+	public static unsafe void* DeletingDestroy(_bstr_t.Data_t* @this, uint h)
 	{
-		asx(@this);
+		Destroy(@this);
 		if ((h & 1u) != 0)
 			delete((void*)@this);
 
 		return (void*)@this;
 	}
 
-	public static unsafe void* ate(uint nBytes)
+	public static unsafe void* Allocate(uint nBytes)
 	{
 		void* pBuffer = (void*)malloc(nBytes);
 		return pBuffer;
 	}
 
-	public static unsafe void atf(void* p)
+	public static unsafe void Free(void* p)
 	{
 		free(p);
 	}
@@ -501,41 +501,41 @@ internal partial class Module
 		return pOld;
 	}
 
-	public static uint ati()
+	public static uint _AtlGetConversionACP()
 	{
 		int value = 3;
 		return (uint)value;
 	}
 
-	public static unsafe void atl(ATL.CTrace* @this, sbyte* pszFileName, int nLine, uint dwCategory, uint nLevel, sbyte* pszFmt, sbyte* args)
+	public static unsafe void TraceV(ATL.CTrace* @this, sbyte* pszFileName, int nLine, uint dwCategory, uint nLevel, sbyte* pszFmt, sbyte* args)
 	{
 		AtlTraceVA((uint)*(int*)((byte*)@this + 4), pszFileName, nLine, dwCategory, nLevel, pszFmt, args);
 	}
 
-	public static unsafe ATL.CTraceFileAndLineInfo* atm(ATL.CTraceFileAndLineInfo* @this, sbyte* pszFileName, int nLineNo)
+	public static unsafe ATL.CTraceFileAndLineInfo* Construct(ATL.CTraceFileAndLineInfo* @this, sbyte* pszFileName, int nLineNo)
 	{
 		*(int*)@this = (int)pszFileName;
 		*(int*)((byte*)@this + 4) = nLineNo;
 		return @this;
 	}
 
-	public static unsafe uint atn(ATL.CTraceCategory* @this)
+	public static unsafe uint GetCategory(ATL.CTraceCategory* @this)
 	{
 		return (uint)(*(int*)@this);
 	}
 
-	public static unsafe void ato(uint dwExceptionCode, uint dwExceptionFlags)
+	public static unsafe void AtlRaiseException(uint dwExceptionCode, uint dwExceptionFlags)
 	{
 		RaiseException(dwExceptionCode, dwExceptionFlags, 0, null);
 	}
 
-	public static unsafe ATL.CAtlException* atp(ATL.CAtlException* @this, int hr)
+	public static unsafe ATL.CAtlException* Construct(ATL.CAtlException* @this, int hr)
 	{
 		*(int*)@this = hr;
 		return @this;
 	}
 
-	public static void atr()
+	public static void AtlThrowLastWin32()
 	{
 		uint error = GetLastError();
 		uint hr;
@@ -543,73 +543,73 @@ internal partial class Module
 			hr = error;
 		else
 			hr = error & 65535u | 458752u | 2147483648u;
-		atq((int)hr);
+		AtlThrow((int)hr);
 	}
 
-	public static unsafe ATL.CComCriticalSection* ats(ATL.CComCriticalSection* @this)
+	public static unsafe ATL.CComCriticalSection* Construct(ATL.CComCriticalSection* @this)
 	{
 		memset((void*)@this, 0, 24u);
 		return @this;
 	}
 
-	public static unsafe int att(ATL.CComCriticalSection* @this)
+	public static unsafe int Term(ATL.CComCriticalSection* @this)
 	{
 		DeleteCriticalSection(unchecked((_RTL_CRITICAL_SECTION*)(@this)));
 		int result = 0;
 		return result;
 	}
 
-	public static unsafe HINSTANCE__* atu(ATL.CAtlBaseModule* @this)
+	public static unsafe HINSTANCE__* GetModuleInstance(ATL.CAtlBaseModule* @this)
 	{
 		return (HINSTANCE__*)*(int*)((byte*)@this + 4);
 	}
 
-	public static unsafe ATL.x* atv(ATL.x* @this, ATL.x* lp)
+	public static unsafe ATL.x* Construct(ATL.x* @this, ATL.x* lp)
 	{
-		awh((ATL.cc*)@this, *(int*)(lp));
+		Construct((ATL.cc*)@this, *(int*)(lp));
 		return @this;
 	}
 
-	public static unsafe ATL.aa* atw(ATL.aa* @this, ATL.aa* lp)
+	public static unsafe ATL.aa* Construct(ATL.aa* @this, ATL.aa* lp)
 	{
-		awj((ATL.ab*)@this, (IUnknown*)*(int*)(lp));
+		Construct((ATL.ab*)@this, (IUnknown*)*(int*)(lp));
 		return @this;
 	}
 
-	public static unsafe void atx(ATL.ab* @this)
+	public static unsafe void Destroy(ATL.ab* @this)
 	{
-		awk((ATL.cd*)@this);
+		Destroy((ATL.cd*)@this);
 	}
 
-	public static unsafe ATL.CComBSTR* aty(ATL.CComBSTR* @this, ATL.CComBSTR* src)
+	public static unsafe ATL.CComBSTR* Construct(ATL.CComBSTR* @this, ATL.CComBSTR* src)
 	{
-		*(int*)@this = (int)atz(src);
-		if (!aua(src) && *(int*)@this == 0)
-			atq(-2147024882);
+		*(int*)@this = (int)Copy(src);
+		if (!IsNull(src) && *(int*)@this == 0)
+			AtlThrow(-2147024882);
 		return @this;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static unsafe bool aua(ATL.CComBSTR* @this)
+	public static unsafe bool IsNull(ATL.CComBSTR* @this)
 	{
 		return *(int*)@this == 0;
 	}
 
-	public static unsafe ATL.CComVariant* aub(ATL.CComVariant* @this, ATL.CComVariant* varSrc)
+	public static unsafe ATL.CComVariant* Construct(ATL.CComVariant* @this, ATL.CComVariant* varSrc)
 	{
 		*(short*)@this = 0;
-		aud(@this, (tagVARIANT*)varSrc);
+		InternalCopy(@this, (tagVARIANT*)varSrc);
 		return @this;
 	}
 
-	public static unsafe int auc(ATL.CComVariant* @this, tagVARIANT* pSrc)
+	public static unsafe int Copy(ATL.CComVariant* @this, tagVARIANT* pSrc)
 	{
 		return VariantCopy((tagVARIANT*)@this, pSrc);
 	}
 
-	public static unsafe void aud(ATL.CComVariant* @this, tagVARIANT* pSrc)
+	public static unsafe void InternalCopy(ATL.CComVariant* @this, tagVARIANT* pSrc)
 	{
-		int hr = auc(@this, pSrc);
+		int hr = Copy(@this, pSrc);
 		if (hr < 0)
 		{
 			*(short*)@this = 10;
@@ -617,47 +617,47 @@ internal partial class Module
 		}
 	}
 
-	public static unsafe ATL.CHandle* aue(ATL.CHandle* @this, ATL.CHandle* h)
+	public static unsafe ATL.CHandle* Construct(ATL.CHandle* @this, ATL.CHandle* h)
 	{
 		*(int*)@this = 0;
-		auf(@this, aug(h));
+		Attach(@this, Detach(h));
 		return @this;
 	}
 
-	public static unsafe void* aug(ATL.CHandle* @this)
+	public static unsafe void* Detach(ATL.CHandle* @this)
 	{
 		void* handle = (void*)*(int*)@this;
 		*(int*)@this = 0;
 		return handle;
 	}
 
-	public static unsafe ATL._ATL_WIN_MODULE70* auk(ATL._ATL_WIN_MODULE70* @this)
+	public static unsafe ATL._ATL_WIN_MODULE70* Construct(ATL._ATL_WIN_MODULE70* @this)
 	{
-		ats((ATL.CComCriticalSection*)((byte*)@this + 4));
-		awp((ATL.cf*)((byte*)@this + 32));
+		Construct((ATL.CComCriticalSection*)((byte*)@this + 4));
+		Construct((ATL.cf*)((byte*)@this + 32));
 		return @this;
 	}
 
-	public static unsafe void aul(ATL._ATL_WIN_MODULE70* @this)
+	public static unsafe void Destroy(ATL._ATL_WIN_MODULE70* @this)
 	{
-		awq((ATL.cf*)((byte*)@this + 32));
+		Destroy((ATL.cf*)((byte*)@this + 32));
 	}
 
-	public static unsafe ATL.CRegKey* aun(ATL.CRegKey* @this, ATL.CRegKey* key)
+	public static unsafe ATL.CRegKey* Construct(ATL.CRegKey* @this, ATL.CRegKey* key)
 	{
 		*(int*)@this = 0;
-		aup(@this, auo(key));
+		Attach(@this, Detach(key));
 		return @this;
 	}
 
-	public static unsafe HKEY__* auo(ATL.CRegKey* @this)
+	public static unsafe HKEY__* Detach(ATL.CRegKey* @this)
 	{
 		HKEY__* hKey = (HKEY__*)*(int*)@this;
 		*(int*)@this = 0;
 		return hKey;
 	}
 
-	public static unsafe int auq(ATL._ATL_WIN_MODULE70* pWinModule, HINSTANCE__* hInst)
+	public static unsafe int AtlWinModuleTerm(ATL._ATL_WIN_MODULE70* pWinModule, HINSTANCE__* hInst)
 	{
 		if (pWinModule == null)
 			return -2147024809;
@@ -667,21 +667,21 @@ internal partial class Module
 			return -2147024809;
 
 		ATL.cf* classes = (ATL.cf*)((byte*)pWinModule + 32);
-		for (int i = 0; i < awr(classes); i++)
-			UnregisterClassA(*awt(classes, i), hInst);
+		for (int i = 0; i < GetSize(classes); i++)
+			UnregisterClassA(*GetAt(classes, i), hInst);
 
-		aws(classes);
-		att((ATL.CComCriticalSection*)((byte*)pWinModule + 4));
+		RemoveAll(classes);
+		Term((ATL.CComCriticalSection*)((byte*)pWinModule + 4));
 		*(int*)pWinModule = 0;
 		return 0;
 	}
 
-	public static unsafe void* aur(ATL.CStringData* @this)
+	public static unsafe void* Data(ATL.CStringData* @this)
 	{
 		return (void*)((byte*)@this + 16);
 	}
 
-	public static unsafe void aut(void** ppThunk, void* pfnWin9x, void* pfnNT)
+	public static unsafe void InitThunk(void** ppThunk, void* pfnWin9x, void* pfnNT)
 	{
 		if ((kd & 1u) == 0)
 		{
@@ -693,7 +693,7 @@ internal partial class Module
 		InterlockedExchangePointer(ppThunk, pfnThunk);
 	}
 
-	public static unsafe MSSQLCon* avg(MSSQLCon* @this)
+	public static unsafe MSSQLCon* Construct(MSSQLCon* @this)
 	{
 		memset((void*)((byte*)@this + 50), 0, 50u);
 		memset((void*)@this, 0, 50u);
@@ -705,119 +705,119 @@ internal partial class Module
 		return @this;
 	}
 
-	public static unsafe void avh(MSSQLCon* @this, sbyte* dsn)
+	public static unsafe void SetDSN(MSSQLCon* @this, sbyte* dsn)
 	{
 		if (dsn != null)
 			strcpy((sbyte*)@this + 50, dsn);
 	}
 
-	public static unsafe void avi(MSSQLCon* @this, sbyte* dbOwn)
+	public static unsafe void SetDBOwner(MSSQLCon* @this, sbyte* dbOwn)
 	{
 		if (dbOwn != null)
 			strcpy((sbyte*)@this, dbOwn);
 	}
 
-	public static unsafe void avj(MSSQLCon* @this, sbyte* passwd)
+	public static unsafe void SetPassword(MSSQLCon* @this, sbyte* passwd)
 	{
 		if (passwd != null)
 			strcpy((sbyte*)@this + 112, passwd);
 	}
 
-	public static unsafe void avl(XMLGen* @this, sbyte* ModName)
+	public static unsafe void SetModelName(XMLGen* @this, sbyte* ModName)
 	{
-		aso((_bstr_t*)((byte*)@this + 4), ModName);
+		op_Assign((_bstr_t*)((byte*)@this + 4), ModName);
 	}
 
-	public static unsafe void avm(XMLGen* @this, sbyte* MoName)
+	public static unsafe void SetMetaName(XMLGen* @this, sbyte* MoName)
 	{
-		aso((_bstr_t*)((byte*)@this + 8), MoName);
+		op_Assign((_bstr_t*)((byte*)@this + 8), MoName);
 	}
 
-	public static unsafe void avo(MSASCon* @this, sbyte* svrName)
+	public static unsafe void SetServerName(MSASCon* @this, sbyte* svrName)
 	{
 		if (svrName != null)
 			strcpy((sbyte*)@this + 41, svrName);
 	}
 
-	public static unsafe void avp(MSASCon* @this, sbyte* dbName)
+	public static unsafe void SetDatabaseName(MSASCon* @this, sbyte* dbName)
 	{
 		if (dbName != null)
 			strcpy((sbyte*)@this + 91, dbName);
 	}
 
-	public static unsafe void avq(MSASCon* @this, sbyte* cubeName)
+	public static unsafe void SetCubeName(MSASCon* @this, sbyte* cubeName)
 	{
 		if (cubeName != null)
 			strcpy((sbyte*)@this + 141, cubeName);
 	}
 
-	public static unsafe void avr(MSASCon* @this, sbyte* dsn)
+	public static unsafe void SetDSN(MSASCon* @this, sbyte* dsn)
 	{
 		if (dsn != null)
-			avh((MSSQLCon*)((byte*)@this + 904), dsn);
+			SetDSN((MSSQLCon*)((byte*)@this + 904), dsn);
 	}
 
-	public static unsafe void avs(MSASCon* @this, sbyte* dbOwn)
+	public static unsafe void SetDBOwner(MSASCon* @this, sbyte* dbOwn)
 	{
 		if (dbOwn != null)
-			avi((MSSQLCon*)((byte*)@this + 904), dbOwn);
+			SetDBOwner((MSSQLCon*)((byte*)@this + 904), dbOwn);
 	}
 
-	public static unsafe void avt(MSASCon* @this, sbyte* passwd)
+	public static unsafe void SetPassword(MSASCon* @this, sbyte* passwd)
 	{
 		if (passwd != null)
-			avj((MSSQLCon*)((byte*)@this + 904), passwd);
+			SetPassword((MSSQLCon*)((byte*)@this + 904), passwd);
 	}
 
-	public static unsafe void avu(MSASCon* @this, sbyte* ModName)
+	public static unsafe void SetModelName(MSASCon* @this, sbyte* ModName)
 	{
 		if (ModName != null)
-			avl((XMLGen*)((byte*)@this + 1080), ModName);
+			SetModelName((XMLGen*)((byte*)@this + 1080), ModName);
 	}
 
-	public static unsafe void avv(MSASCon* @this, sbyte* MetaName)
+	public static unsafe void SetMetaName(MSASCon* @this, sbyte* MetaName)
 	{
 		if (MetaName != null)
-			avm((XMLGen*)((byte*)@this + 1080), MetaName);
+			SetMetaName((XMLGen*)((byte*)@this + 1080), MetaName);
 	}
 
-	public static unsafe void avw(MSASCon* @this, sbyte* dsnName)
+	public static unsafe void SetModelDSN(MSASCon* @this, sbyte* dsnName)
 	{
 		if (dsnName != null)
 			strcpy((sbyte*)@this + 412, dsnName);
 	}
 
-	public static unsafe void avx(MSASCon* @this, sbyte* uid)
+	public static unsafe void SetModelUser(MSASCon* @this, sbyte* uid)
 	{
 		if (uid != null)
 			strcpy((sbyte*)@this + 492, uid);
 	}
 
-	public static unsafe void avy(MSASCon* @this, sbyte* pass)
+	public static unsafe void SetModelPassword(MSASCon* @this, sbyte* pass)
 	{
 		if (pass != null)
 			strcpy((sbyte*)@this + 572, pass);
 	}
 
-	public static unsafe void avz(MSASCon* @this, sbyte* server)
+	public static unsafe void SetModelServer(MSASCon* @this, sbyte* server)
 	{
 		if (server != null)
 			strcpy((sbyte*)@this + 332, server);
 	}
 
-	public static unsafe void awa(MSASCon* @this, sbyte* dsnName)
+	public static unsafe void SetMetaDSN(MSASCon* @this, sbyte* dsnName)
 	{
 		if (dsnName != null)
 			strcpy((sbyte*)@this + 652, dsnName);
 	}
 
-	public static unsafe void awb(MSASCon* @this, sbyte* uid)
+	public static unsafe void SetMetaUser(MSASCon* @this, sbyte* uid)
 	{
 		if (uid != null)
 			strcpy((sbyte*)@this + 732, uid);
 	}
 
-	public static unsafe void awc(MSASCon* @this, sbyte* pass)
+	public static unsafe void SetMetaPassword(MSASCon* @this, sbyte* pass)
 	{
 		if (pass != null)
 			strcpy((sbyte*)@this + 812, pass);
@@ -850,41 +850,41 @@ internal partial class Module
 		}
 	}
 
-	public static unsafe ATL._ATL_SAFE_ALLOCA_IMPL.o* awe(ATL._ATL_SAFE_ALLOCA_IMPL.o* @this)
+	public static unsafe ATL._ATL_SAFE_ALLOCA_IMPL.o* Construct(ATL._ATL_SAFE_ALLOCA_IMPL.o* @this)
 	{
 		*(int*)@this = 0;
 		return @this;
 	}
 
-	public static unsafe ATL.ab* awj(ATL.ab* @this, IUnknown* lp)
+	public static unsafe ATL.ab* Construct(ATL.ab* @this, IUnknown* lp)
 	{
-		axh((ATL.cd*)@this, lp);
+		Construct((ATL.cd*)@this, lp);
 		return @this;
 	}
 
-	public static unsafe ATL.ad* awl(ATL.ad* @this)
+	public static unsafe ATL.ad* Construct(ATL.ad* @this)
 	{
 		*(int*)@this = 0;
 		return @this;
 	}
 
-	public static unsafe void awm(ATL.ad* @this)
+	public static unsafe void Destroy(ATL.ad* @this)
 	{
 		if (*(int*)@this != (int)((byte*)@this + 4))
-			axj(@this);
+			FreeHeap(@this);
 	}
 
-	public static unsafe sbyte* awn(ATL.ad* @this)
+	public static unsafe sbyte* op_Implicit(ATL.ad* @this)
 	{
 		return (sbyte*)*(int*)@this;
 	}
 
-	public static unsafe sbyte* awo(ATL.ad* @this, uint nElements)
+	public static unsafe sbyte* Allocate(ATL.ad* @this, uint nElements)
 	{
-		return axi(@this, nElements);
+		return AllocateBytes(@this, nElements);
 	}
 
-	public static unsafe ATL.cf* awp(ATL.cf* @this)
+	public static unsafe ATL.cf* Construct(ATL.cf* @this)
 	{
 		*(int*)@this = 0;
 		*(int*)((byte*)@this + 4) = 0;
@@ -892,17 +892,17 @@ internal partial class Module
 		return @this;
 	}
 
-	public static unsafe void awq(ATL.cf* @this)
+	public static unsafe void Destroy(ATL.cf* @this)
 	{
-		aws(@this);
+		RemoveAll(@this);
 	}
 
-	public static unsafe int awr(ATL.cf* @this)
+	public static unsafe int GetSize(ATL.cf* @this)
 	{
 		return *(int*)((byte*)@this + 4);
 	}
 
-	public static unsafe void aws(ATL.cf* @this)
+	public static unsafe void RemoveAll(ATL.cf* @this)
 	{
 		if (*(int*)@this != 0)
 		{
@@ -913,88 +913,88 @@ internal partial class Module
 		*(int*)((byte*)@this + 8) = 0;
 	}
 
-	public static unsafe ATL.bh* awu(ATL.bh* @this, ushort* psz)
+	public static unsafe ATL.bh* Construct(ATL.bh* @this, ushort* psz)
 	{
 		*(int*)@this = (int)((byte*)@this + 4);
-		axk(@this, psz, atk());
+		Init(@this, psz, _AtlGetConversionACP());
 		return @this;
 	}
 
-	public static unsafe void awv(ATL.bh* @this)
+	public static unsafe void Destroy(ATL.bh* @this)
 	{
 		if (*(int*)@this != (int)((byte*)@this + 4))
 			free((void*)*(int*)@this);
 	}
 
-	public static unsafe sbyte* aww(ATL.bh* @this)
+	public static unsafe sbyte* op_Implicit(ATL.bh* @this)
 	{
 		return (sbyte*)*(int*)@this;
 	}
 
-	public static unsafe ATL.cm* awx(ATL.cm* @this)
+	public static unsafe ATL.cm* Construct(ATL.cm* @this)
 	{
-		axl((ATL.cu*)@this, axn());
+		Construct((ATL.cu*)@this, GetDefaultManager());
 		return @this;
 	}
 
-	public static unsafe void awy(ATL.cm* @this)
+	public static unsafe void Destroy(ATL.cm* @this)
 	{
-		axm((ATL.cu*)@this);
+		Destroy((ATL.cu*)@this);
 	}
 
-	public static unsafe cn* awz(cn* @this, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
+	public static unsafe cn* Construct(cn* @this, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
 	{
 		*(int*)@this = 0;
-		int hr = axo(@this, clsid, pOuter, dwClsContext);
+		int hr = CreateInstance(@this, clsid, pOuter, dwClsContext);
 		if (hr < 0 && hr != -2147467262)
 			_com_issue_error(hr);
 		return @this;
 	}
 
-	public static unsafe void axa(cn* @this)
+	public static unsafe void Destroy(cn* @this)
 	{
-		axp(@this);
+		Release(@this);
 	}
 
-	public static unsafe co* axb(co* @this)
-	{
-		*(int*)@this = 0;
-		return @this;
-	}
-
-	public static unsafe void axc(co* @this)
-	{
-		axq(@this);
-	}
-
-	public static unsafe cq* axd(cq* @this)
+	public static unsafe co* Construct(co* @this)
 	{
 		*(int*)@this = 0;
 		return @this;
 	}
 
-	public static unsafe void axe(cq* @this)
+	public static unsafe void Destroy(co* @this)
 	{
-		axr(@this);
+		Release(@this);
 	}
 
-	public static unsafe cr* axf(cr* @this)
+	public static unsafe cq* Construct(cq* @this)
 	{
 		*(int*)@this = 0;
 		return @this;
 	}
 
-	public static unsafe void axg(cr* @this)
+	public static unsafe void Destroy(cq* @this)
 	{
-		axs(@this);
+		Release(@this);
 	}
 
-	public static unsafe void axj(ATL.ad* @this)
+	public static unsafe cr* Construct(cr* @this)
 	{
-		atf((void*)*(int*)@this);
+		*(int*)@this = 0;
+		return @this;
 	}
 
-	public static unsafe void axk(ATL.bh* @this, ushort* psz, uint nCodePage)
+	public static unsafe void Destroy(cr* @this)
+	{
+		Release(@this);
+	}
+
+	public static unsafe void FreeHeap(ATL.ad* @this)
+	{
+		Free((void*)*(int*)@this);
+	}
+
+	public static unsafe void Init(ATL.bh* @this, ushort* psz, uint nCodePage)
 	{
 		if (psz == null)
 		{
@@ -1008,73 +1008,73 @@ internal partial class Module
 			{
 				*(int*)@this = (int)malloc((uint)size);
 				if (*(int*)@this == 0)
-					atq(-2147024882);
+					AtlThrow(-2147024882);
 			}
 			if (WideCharToMultiByte(nCodePage, 0u, psz, length, (sbyte*)*(int*)@this, size, null, null) == 0)
-				atr();
+				AtlThrowLastWin32();
 		}
 	}
 
-	public static unsafe void axm(ATL.cu* @this)
+	public static unsafe void Destroy(ATL.cu* @this)
 	{
-		ATL.CStringData* pData = axw(@this);
-		aus(pData);
+		ATL.CStringData* pData = GetData(@this);
+		Release(pData);
 	}
 
-	public static unsafe void* axt(ATL._ATL_SAFE_ALLOCA_IMPL.o.CAtlSafeAllocBufferNode* @this)
+	public static unsafe void* GetData(ATL._ATL_SAFE_ALLOCA_IMPL.o.CAtlSafeAllocBufferNode* @this)
 	{
 		return (void*)((byte*)@this + 8);
 	}
 
-	public static unsafe void axu(ATL.ad* @this, uint nBytes)
+	public static unsafe void AllocateHeap(ATL.ad* @this, uint nBytes)
 	{
-		sbyte* buffer = (sbyte*)ate(nBytes);
+		sbyte* buffer = (sbyte*)Allocate(nBytes);
 		if (buffer == null)
-			atq(-2147024882);
+			AtlThrow(-2147024882);
 		*(int*)@this = (int)buffer;
 	}
 
-	public static unsafe void axv(ATL.cu* @this, ATL.CStringData* pData)
+	public static unsafe void Attach(ATL.cu* @this, ATL.CStringData* pData)
 	{
-		*(int*)@this = (int)aur(pData);
+		*(int*)@this = (int)Data(pData);
 	}
 
-	public static unsafe ATL.CStringData* axw(ATL.cu* @this)
+	public static unsafe ATL.CStringData* GetData(ATL.cu* @this)
 	{
 		return (ATL.CStringData*)(*(int*)@this - 16);
 	}
 
-	public static unsafe _GUID* axx()
+	public static unsafe _GUID* GetServerIID()
 	{
-		return axy();
+		return IID__Server();
 	}
 
-	public static unsafe _bstr_t* aso(_bstr_t* @this, _bstr_t* s)
+	public static unsafe _bstr_t* op_Assign(_bstr_t* @this, _bstr_t* s)
 	{
 		if (@this != s)
 		{
-			asr(@this);
+			Free(@this);
 			*(int*)@this = *(int*)s;
-			asq(@this);
+			AddRef(@this);
 		}
 		return @this;
 	}
 
-	public static unsafe ushort* axz(_bstr_t* @this)
+	public static unsafe ushort* op_Implicit(_bstr_t* @this)
 	{
 		if (*(int*)@this != 0)
-			return *ayc((_bstr_t.Data_t*)*(int*)@this);
+			return *GetWString((_bstr_t.Data_t*)*(int*)@this);
 		return null;
 	}
 
-	public static unsafe ushort* aya(_bstr_t* @this)
+	public static unsafe ushort* op_ImplicitNonConst(_bstr_t* @this)
 	{
 		if (*(int*)@this != 0)
-			return *ayc((_bstr_t.Data_t*)*(int*)@this);
+			return *GetWString((_bstr_t.Data_t*)*(int*)@this);
 		return null;
 	}
 
-	public static unsafe _bstr_t.Data_t* ass(_bstr_t.Data_t* @this, ushort* s)
+	public static unsafe _bstr_t.Data_t* Construct(_bstr_t.Data_t* @this, ushort* s)
 	{
 		*(int*)((byte*)@this + 4) = 0;
 		*(int*)((byte*)@this + 8) = 1;
@@ -1084,7 +1084,7 @@ internal partial class Module
 		return @this;
 	}
 
-	public static unsafe _bstr_t.Data_t* ass(_bstr_t.Data_t* @this, ushort* bstr, bool fCopy)
+	public static unsafe _bstr_t.Data_t* Construct(_bstr_t.Data_t* @this, ushort* bstr, bool fCopy)
 	{
 		*(int*)((byte*)@this + 4) = 0;
 		*(int*)((byte*)@this + 8) = 1;
@@ -1101,17 +1101,17 @@ internal partial class Module
 		return @this;
 	}
 
-	public static unsafe ushort** ayc(_bstr_t.Data_t* @this)
+	public static unsafe ushort** GetWString(_bstr_t.Data_t* @this)
 	{
 		return (ushort**)@this;
 	}
 
-	public static unsafe _variant_t* asz(_variant_t* @this, tagVARIANT* varSrc, bool fCopy)
+	public static unsafe _variant_t* Construct(_variant_t* @this, tagVARIANT* varSrc, bool fCopy)
 	{
 		if (fCopy)
 		{
 			VariantInit(unchecked((tagVARIANT*)@this));
-			asl(VariantCopy((tagVARIANT*)@this, varSrc));
+			CheckError(VariantCopy((tagVARIANT*)@this, varSrc));
 		}
 		else
 		{
@@ -1121,7 +1121,7 @@ internal partial class Module
 		return @this;
 	}
 
-	public static unsafe _variant_t* asz(_variant_t* @this, short sSrc, ushort vtSrc)
+	public static unsafe _variant_t* Construct(_variant_t* @this, short sSrc, ushort vtSrc)
 	{
 		if (vtSrc != 2 && vtSrc != 11)
 		{
@@ -1142,19 +1142,19 @@ internal partial class Module
 		return @this;
 	}
 
-	public static unsafe _variant_t* asz(_variant_t* @this, int iSrc)
+	public static unsafe _variant_t* Construct(_variant_t* @this, int iSrc)
 	{
 		*(short*)@this = 22;
 		*(int*)((byte*)@this + 8) = iSrc;
 		return @this;
 	}
 
-	public static unsafe void ayd(_variant_t* @this)
+	public static unsafe void Destroy(_variant_t* @this)
 	{
-		asl(VariantClear((tagVARIANT*)@this));
+		CheckError(VariantClear((tagVARIANT*)@this));
 	}
 
-	public static unsafe int ayg(sbyte* psz, uint nMaxLength)
+	public static unsafe int AtlIsValidString(sbyte* psz, uint nMaxLength)
 	{
 		bool isValid;
 		if (psz != null)
@@ -1168,23 +1168,23 @@ internal partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static unsafe bool ayj(ATL.CStringData* @this)
+	public static unsafe bool IsLocked(ATL.CStringData* @this)
 	{
 		return (*(int*)((byte*)@this + 12) < 0);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static unsafe bool ayk(ATL.CStringData* @this)
+	public static unsafe bool IsShared(ATL.CStringData* @this)
 	{
 		return (*(int*)((byte*)@this + 12) > 1);
 	}
 
-	public static unsafe sbyte* ayl(MSSQLCon* @this)
+	public static unsafe sbyte* GetPassword(MSSQLCon* @this)
 	{
 		return (sbyte*)@this + 112;
 	}
 
-	public static unsafe int ayr(MSASCon* @this, short ColType, int* cScale, short* cPrecision)
+	public static unsafe int GetPrecisionAndScale(MSASCon* @this, short ColType, int* cScale, short* cPrecision)
 	{
 		switch (ColType)
 		{
@@ -1218,7 +1218,7 @@ internal partial class Module
 		return 0;
 	}
 
-	public static unsafe int azb(MSASCon* @this, MsasViewInfo* pView, TypeNode* ptr)
+	public static unsafe int AddTypeNode(MSASCon* @this, MsasViewInfo* pView, TypeNode* ptr)
 	{
 		TypeNode* previous = null;
 		if (*(int*)((byte*)pView + 244) == 0)
@@ -1272,7 +1272,7 @@ internal partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static unsafe bool azc(MSASCon* @this, sbyte* pSourceTable, sbyte* pViewName)
+	public static unsafe bool GetViewName(MSASCon* @this, sbyte* pSourceTable, sbyte* pViewName)
 	{
 		memset(pViewName, 0, 80);
 		Mappings* mapping = (Mappings*)*(int*)((byte*)@this + 900);
@@ -1294,64 +1294,64 @@ internal partial class Module
 		return false;
 	}
 
-	public static unsafe ATL.cm* awx(ATL.cm* @this, ATL.cm* strSrc)
+	public static unsafe ATL.cm* Construct(ATL.cm* @this, ATL.cm* strSrc)
 	{
-		axl((ATL.cu*)@this, (ATL.cu*)strSrc);
+		Construct((ATL.cu*)@this, (ATL.cu*)strSrc);
 		return @this;
 	}
 
-	public static unsafe ATL.cm* bbc(ATL.cm* @this, ATL.cm* strSrc)
+	public static unsafe ATL.cm* op_Assign(ATL.cm* @this, ATL.cm* strSrc)
 	{
-		bcr((ATL.cu*)@this, (ATL.cu*)strSrc);
+		op_Assign((ATL.cu*)@this, (ATL.cu*)strSrc);
 		return @this;
 	}
 
-	public static unsafe ATL.cm* bbc(ATL.cm* @this, sbyte* pszSrc)
+	public static unsafe ATL.cm* op_Assign(ATL.cm* @this, sbyte* pszSrc)
 	{
-		bcr((ATL.cu*)@this, pszSrc);
+		op_Assign((ATL.cu*)@this, pszSrc);
 		return @this;
 	}
 
-	public static unsafe ATL.cm* bbd(ATL.cm* @this, sbyte* pszSrc)
+	public static unsafe ATL.cm* op_AdditionAssignment(ATL.cm* @this, sbyte* pszSrc)
 	{
-		bcs((ATL.cu*)@this, pszSrc);
+		op_AdditionAssignment((ATL.cu*)@this, pszSrc);
 		return @this;
 	}
 
-	public static unsafe ATL.cm* bbj(ATL.cm* @this)
+	public static unsafe ATL.cm* MakeLower(ATL.cm* @this)
 	{
-		int length = bcu((ATL.cu*)@this);
-		sbyte* buffer = bct((ATL.cu*)@this, length);
-		bde(buffer);
-		bcx((ATL.cu*)@this, length);
+		int length = GetLength((ATL.cu*)@this);
+		sbyte* buffer = GetBuffer((ATL.cu*)@this, length);
+		StringLower(buffer);
+		SetLength((ATL.cu*)@this, length);
 		return @this;
 	}
 
-	public static unsafe ATL.cm* bbk(ATL.cm* @this, sbyte* pszTargets)
+	public static unsafe ATL.cm* Trim(ATL.cm* @this, sbyte* pszTargets)
 	{
-		return bcp(bco(@this, pszTargets), pszTargets);
+		return TrimLeft(TrimRight(@this, pszTargets), pszTargets);
 	}
 
-	public static unsafe ushort* bbl(ATL.cm* @this)
+	public static unsafe ushort* AllocSysString(ATL.cm* @this)
 	{
-		ushort* bstr = bdf(bcw((ATL.cu*)@this), bcu((ATL.cu*)@this));
+		ushort* bstr = AllocSysString(GetString((ATL.cu*)@this), GetLength((ATL.cu*)@this));
 		if (bstr == null)
-			bcy();
+			ThrowMemoryException();
 		return bstr;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static unsafe bool bbm(ATL.cm* str1, sbyte* psz2)
+	public static unsafe bool op_Inequality(ATL.cm* str1, sbyte* psz2)
 	{
-		return bbe(str1, psz2) != 0;
+		return Compare(str1, psz2) != 0;
 	}
 
-	public static unsafe sbyte* bbn(ATL.cu* @this)
+	public static unsafe sbyte* op_Implicit(ATL.cu* @this)
 	{
 		return (sbyte*)*(int*)@this;
 	}
 
-	public static unsafe _Server* bbo(cn* @this)
+	public static unsafe _Server* op_MemberSelection(cn* @this)
 	{
 		if (*(int*)@this == 0)
 			_com_issue_error(-2147467261);
@@ -1359,20 +1359,20 @@ internal partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static unsafe bool bbp(cn* @this, int @null)
+	public static unsafe bool op_Inequality(cn* @this, int @null)
 	{
-		return !bdh(@this, @null);
+		return !op_Equality(@this, @null);
 	}
 
-	public static unsafe co* bbq(co* @this, _variant_t* varSrc)
+	public static unsafe co* op_Assign(co* @this, _variant_t* varSrc)
 	{
-		int hr = bdi(@this, varSrc);
+		int hr = QueryStdInterfaces(@this, varSrc);
 		if (hr < 0 && hr != -2147467262)
 			_com_issue_error(hr);
 		return @this;
 	}
 
-	public static unsafe _Database* bbr(co* @this)
+	public static unsafe _Database* op_MemberSelection(co* @this)
 	{
 		if (*(int*)@this == 0)
 			_com_issue_error(-2147467261);
@@ -1380,179 +1380,179 @@ internal partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static unsafe bool bbs(co* @this, int @null)
+	public static unsafe bool op_Equality(co* @this, int @null)
 	{
 		if (@null != 0)
 			_com_issue_error(-2147467261);
 		return *(int*)@this == 0;
 	}
 
-	public static unsafe cq* bbt(cq* @this, _variant_t* varSrc)
+	public static unsafe cq* op_Assign(cq* @this, _variant_t* varSrc)
 	{
-		int hr = bdj(@this, varSrc);
+		int hr = QueryStdInterfaces(@this, varSrc);
 		if (hr < 0 && hr != -2147467262)
 			_com_issue_error(hr);
 		return @this;
 	}
 
-	public static unsafe _Cube* bbu(cq* @this)
+	public static unsafe _Cube* op_MemberSelection(cq* @this)
 	{
 		if (*(int*)@this == 0)
 			_com_issue_error(-2147467261);
 		return (_Cube*)*(int*)@this;
 	}
 
-	public static unsafe cr* axf(cr* @this, _OlapCollection* pInterface, [MarshalAs(UnmanagedType.U1)] bool fAddRef)
+	public static unsafe cr* Construct(cr* @this, _OlapCollection* pInterface, [MarshalAs(UnmanagedType.U1)] bool fAddRef)
 	{
 		*(int*)@this = (int)pInterface;
 		if (fAddRef)
-			bdk(@this);
+			AddRef(@this);
 		return @this;
 	}
 
-	public static unsafe _OlapCollection* bbv(cr* @this)
+	public static unsafe _OlapCollection* op_MemberSelection(cr* @this)
 	{
 		if (*(int*)@this == 0)
 			_com_issue_error(-2147467261);
 		return (_OlapCollection*)*(int*)@this;
 	}
 
-	public static unsafe du* bbw(du* @this)
+	public static unsafe du* Construct(du* @this)
 	{
 		*(int*)@this = 0;
 		return @this;
 	}
 
-	public static unsafe du* bbx(du* @this, _variant_t* varSrc)
+	public static unsafe du* op_Assign(du* @this, _variant_t* varSrc)
 	{
-		int hr = bdm(@this, varSrc);
+		int hr = QueryStdInterfaces(@this, varSrc);
 		if (hr < 0 && hr != -2147467262)
 			_com_issue_error(hr);
 		return @this;
 	}
 
-	public static unsafe void bby(du* @this)
+	public static unsafe void Destroy(du* @this)
 	{
-		bdl(@this);
+		Release(@this);
 	}
 
-	public static unsafe _Dimension* bbz(du* @this)
+	public static unsafe _Dimension* op_MemberSelection(du* @this)
 	{
 		if (*(int*)@this == 0)
 			_com_issue_error(-2147467261);
 		return (_Dimension*)*(int*)@this;
 	}
 
-	public static unsafe dt* bca(dt* @this)
+	public static unsafe dt* Construct(dt* @this)
 	{
 		*(int*)@this = 0;
 		return @this;
 	}
 
-	public static unsafe dt* bcb(dt* @this, _variant_t* varSrc)
+	public static unsafe dt* op_Assign(dt* @this, _variant_t* varSrc)
 	{
-		int hr = bdo(@this, varSrc);
+		int hr = QueryStdInterfaces(@this, varSrc);
 		if (hr < 0 && hr != -2147467262)
 			_com_issue_error(hr);
 		return @this;
 	}
 
-	public static unsafe void bcc(dt* @this)
+	public static unsafe void Destroy(dt* @this)
 	{
-		bdn(@this);
+		Release(@this);
 	}
 
-	public static unsafe _Level* bcd(dt* @this)
+	public static unsafe _Level* op_MemberSelection(dt* @this)
 	{
 		if (*(int*)@this == 0)
 			_com_issue_error(-2147467261);
 		return (_Level*)*(int*)@this;
 	}
 
-	public static unsafe dz* bce(dz* @this, _variant_t* varSrc)
+	public static unsafe dz* Construct(dz* @this, _variant_t* varSrc)
 	{
 		*(int*)@this = 0;
-		int hr = bdq(@this, varSrc);
+		int hr = QueryStdInterfaces(@this, varSrc);
 		if (hr < 0 && hr != -2147467262)
 			_com_issue_error(hr);
 		return @this;
 	}
 
-	public static unsafe void bcf(dz* @this)
+	public static unsafe void Destroy(dz* @this)
 	{
-		bdp(@this);
+		Release(@this);
 	}
 
-	public static unsafe _Command* bcg(dz* @this)
+	public static unsafe _Command* op_MemberSelection(dz* @this)
 	{
 		if (*(int*)@this == 0)
 			_com_issue_error(-2147467261);
 		return (_Command*)*(int*)@this;
 	}
 
-	public static unsafe ee* bch(ee* @this)
+	public static unsafe ee* Construct(ee* @this)
 	{
 		*(int*)@this = 0;
 		return @this;
 	}
 
-	public static unsafe ee* bci(ee* @this, _variant_t* varSrc)
+	public static unsafe ee* op_Assign(ee* @this, _variant_t* varSrc)
 	{
-		int hr = bds(@this, varSrc);
+		int hr = QueryStdInterfaces(@this, varSrc);
 		if (hr < 0 && hr != -2147467262)
 			_com_issue_error(hr);
 		return @this;
 	}
 
-	public static unsafe void bcj(ee* @this)
+	public static unsafe void Destroy(ee* @this)
 	{
-		bdr(@this);
+		Release(@this);
 	}
 
-	public static unsafe _Measure* bck(ee* @this)
+	public static unsafe _Measure* op_MemberSelection(ee* @this)
 	{
 		if (*(int*)@this == 0)
 			_com_issue_error(-2147467261);
 		return (_Measure*)*(int*)@this;
 	}
 
-	public static unsafe eq* bcl(eq* @this, _variant_t* varSrc)
+	public static unsafe eq* Construct(eq* @this, _variant_t* varSrc)
 	{
 		*(int*)@this = 0;
-		int hr = bdu(@this, varSrc);
+		int hr = QueryStdInterfaces(@this, varSrc);
 		if (hr < 0 && hr != -2147467262)
 			_com_issue_error(hr);
 		return @this;
 	}
 
-	public static unsafe void bcm(eq* @this)
+	public static unsafe void Destroy(eq* @this)
 	{
-		bdt(@this);
+		Release(@this);
 	}
 
-	public static unsafe _ICommon* bcn(eq* @this)
+	public static unsafe _ICommon* op_MemberSelection(eq* @this)
 	{
 		if (*(int*)@this == 0)
 			_com_issue_error(-2147467261);
 		return (_ICommon*)*(int*)@this;
 	}
 
-	public static unsafe ATL.cm* awx(ATL.cm* @this, ATL.IAtlStringMgr* pStringMgr)
+	public static unsafe ATL.cm* Construct(ATL.cm* @this, ATL.IAtlStringMgr* pStringMgr)
 	{
-		axl((ATL.cu*)@this, pStringMgr);
+		Construct((ATL.cu*)@this, pStringMgr);
 		return @this;
 	}
 
-	public static unsafe ATL.cm* bco(ATL.cm* @this, sbyte* pszTargets)
+	public static unsafe ATL.cm* TrimRight(ATL.cm* @this, sbyte* pszTargets)
 	{
 		if (pszTargets == null || *pszTargets == 0)
 			return @this;
 
 		sbyte* last = null;
-		sbyte* current = bcw((ATL.cu*)@this);
+		sbyte* current = GetString((ATL.cu*)@this);
 		while (*current != 0)
 		{
-			if (bec(pszTargets, *current) != null)
+			if (StringFindChar(pszTargets, *current) != null)
 			{
 				if (last == null)
 					last = current;
@@ -1561,147 +1561,147 @@ internal partial class Module
 			{
 				last = null;
 			}
-			current = beb(current);
+			current = CharNext(current);
 		}
 		if (last != null)
 		{
-			int length = (int)(last - bcw((ATL.cu*)@this));
-			bdw((ATL.cu*)@this, length);
+			int length = (int)(last - GetString((ATL.cu*)@this));
+			Truncate((ATL.cu*)@this, length);
 		}
 		return @this;
 	}
 
-	public static unsafe ATL.cm* bcp(ATL.cm* @this, sbyte* pszTargets)
+	public static unsafe ATL.cm* TrimLeft(ATL.cm* @this, sbyte* pszTargets)
 	{
 		if (pszTargets == null || *pszTargets == 0)
 			return @this;
 
-		sbyte* current = bcw((ATL.cu*)@this);
-		while (*current != 0 && bec(pszTargets, *current) != null)
-			current = beb(current);
+		sbyte* current = GetString((ATL.cu*)@this);
+		while (*current != 0 && StringFindChar(pszTargets, *current) != null)
+			current = CharNext(current);
 
-		if (current != bcw((ATL.cu*)@this))
+		if (current != GetString((ATL.cu*)@this))
 		{
-			int offset = (int)(current - bcw((ATL.cu*)@this));
-			sbyte* buffer = bct((ATL.cu*)@this, bcu((ATL.cu*)@this));
+			int offset = (int)(current - GetString((ATL.cu*)@this));
+			sbyte* buffer = GetBuffer((ATL.cu*)@this, GetLength((ATL.cu*)@this));
 			current = buffer + offset;
-			int length = bcu((ATL.cu*)@this) - offset;
+			int length = GetLength((ATL.cu*)@this) - offset;
 			memmove(buffer, current, (uint)(length + 1));
-			bcx((ATL.cu*)@this, length);
+			SetLength((ATL.cu*)@this, length);
 		}
 		return @this;
 	}
 
-	public static unsafe ATL.cu* axl(ATL.cu* @this, ATL.cu* strSrc)
+	public static unsafe ATL.cu* Construct(ATL.cu* @this, ATL.cu* strSrc)
 	{
 		ATL.CStringData* pNewData;
-		ATL.CStringData* pData = axw(strSrc);
-		pNewData = bea(pData);
-		axv(@this, pNewData);
+		ATL.CStringData* pData = GetData(strSrc);
+		pNewData = AddRef(pData);
+		Attach(@this, pNewData);
 		return @this;
 	}
 
-	public static unsafe ATL.cu* bcr(ATL.cu* @this, ATL.cu* strSrc)
+	public static unsafe ATL.cu* op_Assign(ATL.cu* @this, ATL.cu* strSrc)
 	{
-		ATL.CStringData* pSrcData = axw(strSrc);
-		ATL.CStringData* pOldData = axw(@this);
+		ATL.CStringData* pSrcData = GetData(strSrc);
+		ATL.CStringData* pOldData = GetData(@this);
 		if (pSrcData != pOldData)
 		{
-			if (ayj(pOldData) || *(int*)pSrcData != *(int*)pOldData)
+			if (IsLocked(pOldData) || *(int*)pSrcData != *(int*)pOldData)
 			{
-				bdx(@this, bcw(strSrc), bcu(strSrc));
+				SetString(@this, GetString(strSrc), GetLength(strSrc));
 			}
 			else
 			{
-				ATL.CStringData* pNewData = bea(pSrcData);
-				aus(pOldData);
-				axv(@this, pNewData);
+				ATL.CStringData* pNewData = AddRef(pSrcData);
+				Release(pOldData);
+				Attach(@this, pNewData);
 			}
 		}
 		return @this;
 	}
 
-	public static unsafe ATL.cu* bcr(ATL.cu* @this, sbyte* pszSrc)
+	public static unsafe ATL.cu* op_Assign(ATL.cu* @this, sbyte* pszSrc)
 	{
-		bdx(@this, pszSrc);
+		SetString(@this, pszSrc);
 		return @this;
 	}
 
-	public static unsafe ATL.cu* bcs(ATL.cu* @this, sbyte* pszSrc)
+	public static unsafe ATL.cu* op_AdditionAssignment(ATL.cu* @this, sbyte* pszSrc)
 	{
-		bdv(@this, pszSrc);
+		Append(@this, pszSrc);
 		return @this;
 	}
 
-	public static unsafe sbyte* bct(ATL.cu* @this, int nMinBufferLength)
+	public static unsafe sbyte* GetBuffer(ATL.cu* @this, int nMinBufferLength)
 	{
-		return bdy(@this, nMinBufferLength);
+		return PrepareWrite(@this, nMinBufferLength);
 	}
 
-	public static unsafe int bcu(ATL.cu* @this)
+	public static unsafe int GetLength(ATL.cu* @this)
 	{
-		return *(int*)((byte*)axw(@this) + 4);
+		return *(int*)((byte*)GetData(@this) + 4);
 	}
 
-	public static unsafe sbyte* bcw(ATL.cu* @this)
+	public static unsafe sbyte* GetString(ATL.cu* @this)
 	{
 		return (sbyte*)*(int*)@this;
 	}
 
-	public static void bcy()
+	public static void ThrowMemoryException()
 	{
-		atq(-2147024882);
+		AtlThrow(-2147024882);
 	}
 
-	public static unsafe int bcz(sbyte* pszA, sbyte* pszB)
+	public static unsafe int StringCompare(sbyte* pszA, sbyte* pszB)
 	{
 		return _mbscmp((byte*)pszA, (byte*)pszB);
 	}
 
-	public static unsafe sbyte* bda(sbyte* pszBlock, sbyte* pszMatch)
+	public static unsafe sbyte* StringFindString(sbyte* pszBlock, sbyte* pszMatch)
 	{
 		return (sbyte*)_mbsstr((byte*)pszBlock, (byte*)pszMatch);
 	}
 
-	public static unsafe sbyte* bih(sbyte* pszBlock, sbyte* pszMatch)
+	public static unsafe sbyte* StringFindStringNonConst(sbyte* pszBlock, sbyte* pszMatch)
 	{
-		return bda(pszBlock, pszMatch);
+		return StringFindString(pszBlock, pszMatch);
 	}
 
-	public static unsafe sbyte* bdb(sbyte* pszBlock, sbyte* pszMatch)
+	public static unsafe sbyte* StringScanSet(sbyte* pszBlock, sbyte* pszMatch)
 	{
 		return (sbyte*)_mbspbrk((byte*)pszBlock, (byte*)pszMatch);
 	}
 
-	public static unsafe int bdc(sbyte* pszBlock, sbyte* pszSet)
+	public static unsafe int StringSpanIncluding(sbyte* pszBlock, sbyte* pszSet)
 	{
 		return (int)_mbsspn((byte*)pszBlock, (byte*)pszSet);
 	}
 
-	public static unsafe int bdd(sbyte* pszBlock, sbyte* pszSet)
+	public static unsafe int StringSpanExcluding(sbyte* pszBlock, sbyte* pszSet)
 	{
 		return (int)_mbscspn((byte*)pszBlock, (byte*)pszSet);
 	}
 
-	public static unsafe sbyte* bde(sbyte* psz)
+	public static unsafe sbyte* StringLower(sbyte* psz)
 	{
 		return (sbyte*)_mbslwr((byte*)psz);
 	}
 
-	public static unsafe ushort* bdf(sbyte* pchData, int nDataLength)
+	public static unsafe ushort* AllocSysString(sbyte* pchData, int nDataLength)
 	{
 		ushort* wsSwapped;
-		int num = MultiByteToWideChar(atk(), 0, pchData, nDataLength, ((ushort*)(0)), 0);
+		int num = MultiByteToWideChar(_AtlGetConversionACP(), 0, pchData, nDataLength, ((ushort*)(0)), 0);
 		wsSwapped = SysAllocStringLen(null, unchecked((uint)(num)));
 		if (wsSwapped != null)
 		{
-			MultiByteToWideChar(atk(), 0, pchData, nDataLength, wsSwapped, num);
+			MultiByteToWideChar(_AtlGetConversionACP(), 0, pchData, nDataLength, wsSwapped, num);
 		}
 		ushort* ptr2 = wsSwapped;
 		return ptr2;
 	}
 
-	public static unsafe int bdg(sbyte* psz)
+	public static unsafe int SafeStringLen(sbyte* psz)
 	{
 		if (psz != null)
 		{
@@ -1711,99 +1711,99 @@ internal partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static unsafe bool bdh(cn* @this, int @null)
+	public static unsafe bool op_Equality(cn* @this, int @null)
 	{
 		if (@null != 0)
 			_com_issue_error(-2147467261);
 		return *(int*)@this == 0;
 	}
 
-	public static unsafe ATL.cm* awx(ATL.cm* @this, sbyte* pch, int nLength, ATL.IAtlStringMgr* pStringMgr)
+	public static unsafe ATL.cm* Construct(ATL.cm* @this, sbyte* pch, int nLength, ATL.IAtlStringMgr* pStringMgr)
 	{
-		axl((ATL.cu*)@this, pch, nLength, pStringMgr);
+		Construct((ATL.cu*)@this, pch, nLength, pStringMgr);
 		return @this;
 	}
 
-	public static unsafe void bdv(ATL.cu* @this, sbyte* pszSrc)
+	public static unsafe void Append(ATL.cu* @this, sbyte* pszSrc)
 	{
-		bdv(@this, pszSrc, beg(pszSrc));
+		Append(@this, pszSrc, StringLength(pszSrc));
 	}
 
-	public static unsafe void bdx(ATL.cu* @this, sbyte* pszSrc)
+	public static unsafe void SetString(ATL.cu* @this, sbyte* pszSrc)
 	{
-		bdx(@this, pszSrc, beg(pszSrc));
+		SetString(@this, pszSrc, StringLength(pszSrc));
 	}
 
-	public static unsafe void bdx(ATL.cu* @this, sbyte* pszSrc, int nLength)
+	public static unsafe void SetString(ATL.cu* @this, sbyte* pszSrc, int nLength)
 	{
 		if (nLength == 0)
 		{
-			bed(@this);
+			Empty(@this);
 		}
 		else
 		{
 			if (pszSrc == null)
-				atq(-2147024809);
+				AtlThrow(-2147024809);
 
-			uint oldLength = (uint)bcu(@this);
-			uint offset = (uint)(int)(pszSrc - bcw(@this));
-			sbyte* buffer = bct(@this, nLength);
+			uint oldLength = (uint)GetLength(@this);
+			uint offset = (uint)(int)(pszSrc - GetString(@this));
+			sbyte* buffer = GetBuffer(@this, nLength);
 			if (offset <= oldLength)
-				bef(buffer, buffer + (int)offset, nLength);
+				CopyCharsOverlapped(buffer, buffer + (int)offset, nLength);
 			else
-				bee(buffer, pszSrc, nLength);
-			bcx(@this, nLength);
+				CopyChars(buffer, pszSrc, nLength);
+			SetLength(@this, nLength);
 		}
 	}
 
-	public static unsafe sbyte* bdy(ATL.cu* @this, int nLength)
+	public static unsafe sbyte* PrepareWrite(ATL.cu* @this, int nLength)
 	{
 		ATL.CStringData* pData;
 		int shared;
 		int shortfall;
-		pData = axw(@this);
+		pData = GetData(@this);
 		shared = 1 - *(int*)((byte*)pData + 12);
 		shortfall = *(int*)((byte*)pData + 8) - nLength;
 		if ((shared | shortfall) < 0)
 		{
-			beh(@this, nLength);
+			PrepareWrite2(@this, nLength);
 		}
 		return (sbyte*)*(int*)@this;
 	}
 
-	public static unsafe sbyte* beb(sbyte* p)
+	public static unsafe sbyte* CharNext(sbyte* p)
 	{
 		return (sbyte*)_mbsinc((byte*)p);
 	}
 
-	public static unsafe sbyte* bec(sbyte* pszBlock, sbyte chMatch)
+	public static unsafe sbyte* StringFindChar(sbyte* pszBlock, sbyte chMatch)
 	{
 		return (sbyte*)_mbschr((byte*)pszBlock, (byte)chMatch);
 	}
 
-	public static unsafe void bdv(ATL.cu* @this, sbyte* pszSrc, int nLength)
+	public static unsafe void Append(ATL.cu* @this, sbyte* pszSrc, int nLength)
 	{
-		uint offset = (uint)(int)(pszSrc - bcw(@this));
-		uint oldLength = (uint)bcu(@this);
+		uint offset = (uint)(int)(pszSrc - GetString(@this));
+		uint oldLength = (uint)GetLength(@this);
 		int newLength = (int)oldLength + nLength;
-		sbyte* buffer = bct(@this, newLength);
+		sbyte* buffer = GetBuffer(@this, newLength);
 		if (offset <= oldLength)
 			pszSrc = buffer + (int)offset;
-		bee(buffer + (int)oldLength, pszSrc, nLength);
-		bcx(@this, newLength);
+		CopyChars(buffer + (int)oldLength, pszSrc, nLength);
+		SetLength(@this, newLength);
 	}
 
-	public static unsafe void bee(sbyte* pchDest, sbyte* pchSrc, int nChars)
+	public static unsafe void CopyChars(sbyte* pchDest, sbyte* pchSrc, int nChars)
 	{
 		memcpy(pchDest, pchSrc, unchecked((uint)(nChars)));
 	}
 
-	public static unsafe void bef(sbyte* pchDest, sbyte* pchSrc, int nChars)
+	public static unsafe void CopyCharsOverlapped(sbyte* pchDest, sbyte* pchSrc, int nChars)
 	{
 		memmove(pchDest, pchSrc, unchecked((uint)(nChars)));
 	}
 
-	public static unsafe int beg(sbyte* psz)
+	public static unsafe int StringLength(sbyte* psz)
 	{
 		if (psz != null)
 		{
@@ -1812,18 +1812,18 @@ internal partial class Module
 		return 0;
 	}
 
-	public static unsafe void beh(ATL.cu* @this, int nLength)
+	public static unsafe void PrepareWrite2(ATL.cu* @this, int nLength)
 	{
 		int nNewLength;
 		ATL.CStringData* pData;
-		pData = axw(@this);
+		pData = GetData(@this);
 		if (*(int*)((byte*)pData + 4) > nLength)
 		{
 			nLength = *(int*)((byte*)pData + 4);
 		}
-		if (ayk(pData))
+		if (IsShared(pData))
 		{
-			bei(@this, nLength);
+			Fork(@this, nLength);
 		}
 		else
 		{
@@ -1842,125 +1842,125 @@ internal partial class Module
 				{
 					nNewLength = nLength;
 				}
-				bej(@this, nNewLength);
+				Reallocate(@this, nNewLength);
 			}
 		}
 	}
 
-	public static unsafe cr* bek(cr* @this, cr* cp)
+	public static unsafe cr* op_Assign(cr* @this, cr* cp)
 	{
-		return bfx(@this, (_OlapCollection*)*(int*)cp);
+		return op_Assign(@this, (_OlapCollection*)*(int*)cp);
 	}
 
-	public static unsafe ATL.cm* bbc(ATL.cm* @this, ushort* pszSrc)
+	public static unsafe ATL.cm* op_Assign(ATL.cm* @this, ushort* pszSrc)
 	{
 		int length;
 		if (pszSrc != null)
-			length = bfo(pszSrc);
+			length = GetBaseTypeLength(pszSrc);
 		else
 			length = 0;
 
 		if (length > 0)
 		{
-			sbyte* buffer = bct((ATL.cu*)@this, length);
-			bfp(buffer, length, pszSrc, -1);
-			bcx((ATL.cu*)@this, length);
+			sbyte* buffer = GetBuffer((ATL.cu*)@this, length);
+			ConvertToBaseType(buffer, length, pszSrc, -1);
+			SetLength((ATL.cu*)@this, length);
 		}
 		else
 		{
-			bed((ATL.cu*)@this);
+			Empty((ATL.cu*)@this);
 		}
 		return @this;
 	}
 
-	public static unsafe _GUID* bfa()
+	public static unsafe _GUID* GetDatabaseIID()
 	{
-		return bfq();
+		return IID__Database();
 	}
 
-	public static unsafe void bfb(co* @this, _Database* pInterface)
+	public static unsafe void Attach(co* @this, _Database* pInterface)
 	{
-		axq(@this);
+		Release(@this);
 		*(int*)@this = (int)pInterface;
 	}
 
-	public static unsafe _GUID* bfc()
+	public static unsafe _GUID* GetCubeIID()
 	{
-		return bfr();
+		return IID__Cube();
 	}
 
-	public static unsafe void bfd(cq* @this, _Cube* pInterface)
+	public static unsafe void Attach(cq* @this, _Cube* pInterface)
 	{
-		axr(@this);
+		Release(@this);
 		*(int*)@this = (int)pInterface;
 	}
 
-	public static unsafe _GUID* bfe()
+	public static unsafe _GUID* GetDimensionIID()
 	{
-		return bfs();
+		return IID__Dimension();
 	}
 
-	public static unsafe void bff(du* @this, _Dimension* pInterface)
+	public static unsafe void Attach(du* @this, _Dimension* pInterface)
 	{
-		bdl(@this);
+		Release(@this);
 		*(int*)@this = (int)pInterface;
 	}
 
-	public static unsafe _GUID* bfg()
+	public static unsafe _GUID* GetLevelIID()
 	{
-		return bft();
+		return IID__Level();
 	}
 
-	public static unsafe void bfh(dt* @this, _Level* pInterface)
+	public static unsafe void Attach(dt* @this, _Level* pInterface)
 	{
-		bdn(@this);
+		Release(@this);
 		*(int*)@this = (int)pInterface;
 	}
 
-	public static unsafe _GUID* bfi()
+	public static unsafe _GUID* GetCommandIID()
 	{
-		return bfu();
+		return IID__Command();
 	}
 
-	public static unsafe void bfj(dz* @this, _Command* pInterface)
+	public static unsafe void Attach(dz* @this, _Command* pInterface)
 	{
-		bdp(@this);
+		Release(@this);
 		*(int*)@this = (int)pInterface;
 	}
 
-	public static unsafe _GUID* bfk()
+	public static unsafe _GUID* GetMeasureIID()
 	{
-		return bfv();
+		return IID__Measure();
 	}
 
-	public static unsafe void bfl(ee* @this, _Measure* pInterface)
+	public static unsafe void Attach(ee* @this, _Measure* pInterface)
 	{
-		bdr(@this);
+		Release(@this);
 		*(int*)@this = (int)pInterface;
 	}
 
-	public static unsafe _GUID* bfm()
+	public static unsafe _GUID* GetICommonIID()
 	{
-		return bfw();
+		return IID__ICommon();
 	}
 
-	public static unsafe void bfn(eq* @this, _ICommon* pInterface)
+	public static unsafe void Attach(eq* @this, _ICommon* pInterface)
 	{
-		bdt(@this);
+		Release(@this);
 		*(int*)@this = (int)pInterface;
 	}
 
-	public static unsafe int bfo(ushort* pszSource)
+	public static unsafe int GetBaseTypeLength(ushort* pszSource)
 	{
-		return (WideCharToMultiByte(atk(), 0, pszSource, -1, ((sbyte*)(0)), 0, ((sbyte*)(0)), ((int*)(0))) - 1);
+		return (WideCharToMultiByte(_AtlGetConversionACP(), 0, pszSource, -1, ((sbyte*)(0)), 0, ((sbyte*)(0)), ((int*)(0))) - 1);
 	}
 
-	public static unsafe void bfp(sbyte* pszDest, int nDestLength, ushort* pszSrc, int nSrcLength)
+	public static unsafe void ConvertToBaseType(sbyte* pszDest, int nDestLength, ushort* pszSrc, int nSrcLength)
 	{
-		WideCharToMultiByte(atk(), 0, pszSrc, nSrcLength, pszDest, nDestLength, ((sbyte*)(0)), ((int*)(0)));
+		WideCharToMultiByte(_AtlGetConversionACP(), 0, pszSrc, nSrcLength, pszDest, nDestLength, ((sbyte*)(0)), ((int*)(0)));
 	}
 
-	public static unsafe int bgr(MSSQLCon* @this, sbyte* TableName)
+	public static unsafe int GetTableIndex(MSSQLCon* @this, sbyte* TableName)
 	{
 		int index = -1;
 		CacheMapping* mapping = (CacheMapping*)*(int*)((byte*)@this + 104);
@@ -1992,21 +1992,21 @@ internal partial class Module
 		return index;
 	}
 
-	public static unsafe uint bgw(_bstr_t* @this)
+	public static unsafe uint Length(_bstr_t* @this)
 	{
 		if (*(int*)@this != 0)
 		{
-			return bgx((_bstr_t.Data_t*)*(int*)@this);
+			return Length((_bstr_t.Data_t*)*(int*)@this);
 		}
 		return 0;
 	}
 
-	public static unsafe _bstr_t.Data_t* ass(_bstr_t.Data_t* @this, _bstr_t* s1, _bstr_t* s2)
+	public static unsafe _bstr_t.Data_t* Construct(_bstr_t.Data_t* @this, _bstr_t* s1, _bstr_t* s2)
 	{
 		*(int*)((byte*)@this + 4) = 0;
 		*(int*)((byte*)@this + 8) = 1;
-		uint length1 = bgw(s1);
-		uint length2 = bgw(s2);
+		uint length1 = Length(s1);
+		uint length2 = Length(s2);
 		*(int*)@this = (int)SysAllocStringByteLen(null, (length1 + length2) * 2u);
 		if (*(int*)@this == 0)
 		{
@@ -2014,18 +2014,18 @@ internal partial class Module
 		}
 		else
 		{
-			ushort* str1 = axz(s1);
+			ushort* str1 = op_Implicit(s1);
 			if (str1 != null)
 				memcpy((void*)*(int*)@this, (void*)str1, (length1 + 1u) * 2u);
 
-			ushort* str2 = axz(s2);
+			ushort* str2 = op_Implicit(s2);
 			if (str2 != null)
 				memcpy((void*)(*(int*)@this + (int)(length1 * 2u)), (void*)str2, (length2 + 1u) * 2u);
 		}
 		return @this;
 	}
 
-	public static unsafe uint bgx(_bstr_t.Data_t* @this)
+	public static unsafe uint Length(_bstr_t.Data_t* @this)
 	{
 		if (*(int*)@this != 0)
 		{
@@ -2034,40 +2034,40 @@ internal partial class Module
 		return 0;
 	}
 
-	public static unsafe int bhd(XMLGen* @this, MSASInfo* sMsasInfo, MsasJoinInfo* sMsasJoins, int cDims, sbyte* szDSN, sbyte* szUID)
+	public static unsafe int Generate(XMLGen* @this, MSASInfo* sMsasInfo, MsasJoinInfo* sMsasJoins, int cDims, sbyte* szDSN, sbyte* szUID)
 	{
-		bhs(@this, false, szDSN, szUID);
-		bho(@this, sMsasInfo);
+		WriteHeader(@this, false, szDSN, szUID);
+		WriteFactTable(@this, sMsasInfo);
 		for (int i = 1; i <= cDims; i++)
 		{
 			if (*(int*)((byte*)sMsasInfo + i * 92 + 88) > 0)
-				bhq(@this, (MSASInfo*)((byte*)sMsasInfo + i * 92));
+				WriteTable(@this, (MSASInfo*)((byte*)sMsasInfo + i * 92));
 		}
-		bhp(@this, *(int*)((byte*)sMsasInfo + 80));
-		bhm(@this, sMsasJoins, sMsasInfo, cDims, szUID);
-		bhb(@this);
-		bhs(@this, true, szDSN, szUID);
+		WriteMeasures(@this, *(int*)((byte*)sMsasInfo + 80));
+		WriteJoins(@this, sMsasJoins, sMsasInfo, cDims, szUID);
+		WriteFooter(@this);
+		WriteHeader(@this, true, szDSN, szUID);
 		for (int j = 0; j <= cDims; j++)
 		{
 			if (*(int*)((byte*)sMsasInfo + j * 92 + 88) >= 0)
-				bhi(@this, (MSASInfo*)((byte*)sMsasInfo + j * 92));
+				WriteLogicalTable(@this, (MSASInfo*)((byte*)sMsasInfo + j * 92));
 		}
 		for (int i = 0; i <= cDims; i++)
 		{
 			if (*(int*)((byte*)sMsasInfo + i * 92 + 88) < 0)
 			{
 				int parent = 0 - *(int*)((byte*)sMsasInfo + i * 92 + 88);
-				bhf(@this, (MSASInfo*)((byte*)sMsasInfo + parent * 92), (sbyte*)((byte*)sMsasInfo + i * 92), i);
+				WriteDimension(@this, (MSASInfo*)((byte*)sMsasInfo + parent * 92), (sbyte*)((byte*)sMsasInfo + i * 92), i);
 			}
 		}
-		bhe(@this);
-		bhb(@this);
+		WriteTablesEnd(@this);
+		WriteFooter(@this);
 		return 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static unsafe bool bhw(ATL.cu* @this)
+	public static unsafe bool IsEmpty(ATL.cu* @this)
 	{
-		return bcu(@this) == 0;
+		return GetLength(@this) == 0;
 	}
 }

@@ -2,19 +2,19 @@
 internal partial class Module
 {
 	// Prints the ODBC diagnostic of a handle: 2 a connection, 3 a statement.
-	public static unsafe void bjc(short type, int handle)
+	public static unsafe void PrintDiagnostic(short type, int handle)
 	{
 		byte* state = stackalloc byte[6];
 		byte* text = stackalloc byte[512];
 		int native;
 		short length;
 		SQLGetDiagRec(type, (void*)handle, 1, state, &native, text, 512, &length);
-		printf(bio("ODBC error %s: %s\n"), (sbyte*)state, (sbyte*)text);
+		printf(Literal("ODBC error %s: %s\n"), (sbyte*)state, (sbyte*)text);
 	}
 
 	// Connects with the DSN, owner and password; false, with the diagnostic printed, where it can't.
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	public static unsafe bool bjd(MSSQLCon* @this)
+	public static unsafe bool Connect(MSSQLCon* @this)
 	{
 		void* env;
 		void* dbc;
@@ -23,9 +23,9 @@ internal partial class Module
 		*(int*)((byte*)@this + 164) = (int)env;
 		SQLAllocConnect(env, &dbc);
 		*(int*)((byte*)@this + 168) = (int)dbc;
-		if ((SQLConnect(dbc, (byte*)@this + 50, -3, (byte*)@this, -3, (byte*)ayl(@this), -3) & ~1) != 0)
+		if ((SQLConnect(dbc, (byte*)@this + 50, -3, (byte*)@this, -3, (byte*)GetPassword(@this), -3) & ~1) != 0)
 		{
-			bjc(2, (int)dbc);
+			PrintDiagnostic(2, (int)dbc);
 			return false;
 		}
 		SQLAllocHandle(3, dbc, &stmt);
@@ -33,7 +33,7 @@ internal partial class Module
 		return true;
 	}
 
-	public static unsafe void bje(MSSQLCon* @this)
+	public static unsafe void Disconnect(MSSQLCon* @this)
 	{
 		SQLFreeStmt((void*)*(int*)((byte*)@this + 172), 1);
 		SQLDisconnect((void*)*(int*)((byte*)@this + 168));
@@ -43,28 +43,28 @@ internal partial class Module
 
 	// Runs a statement, its result left open; false, with the diagnostic printed, where it fails.
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	public static unsafe bool bjf(MSSQLCon* @this, sbyte* sql)
+	public static unsafe bool Execute(MSSQLCon* @this, sbyte* sql)
 	{
 		int stmt = *(int*)((byte*)@this + 172);
 		SQLFreeStmt((void*)stmt, 0);
 		if ((SQLExecDirect((void*)stmt, (byte*)sql, -3) & ~1) == 0)
 			return true;
-		bjc(3, stmt);
+		PrintDiagnostic(3, stmt);
 		return false;
 	}
 
 	// A view <table>_v<number> of each source table, with the table's columns, those of the cube cast to the
-	// precision and scale of ayr; each pair into Mappings, the fact table's view at +191.
+	// precision and scale of GetPrecisionAndScale; each pair into Mappings, the fact table's view at +191.
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	public static unsafe bool bjg(MSASCon* @this)
+	public static unsafe bool CreateViews(MSASCon* @this)
 	{
 		MSSQLCon* con = (MSSQLCon*)((byte*)@this + 904);
 		void* stmt = (void*)*(int*)((byte*)con + 172);
 		sbyte* text = (sbyte*)@new(8192u);
 		for (sbyte* view = (sbyte*)*(int*)((byte*)@this + 12); view != null; view = (sbyte*)*(int*)(view + 248))
 		{
-			sprintf(view + 80, bio("%s_v%d"), view, bgr(con, view), 0);
-			if (!bjf(con, strcat(strcat(strcpy(text, bio("SELECT * FROM ")), view), bio(" WHERE 1 = 0"))))
+			sprintf(view + 80, Literal("%s_v%d"), view, GetTableIndex(con, view), 0);
+			if (!Execute(con, strcat(strcat(strcpy(text, Literal("SELECT * FROM ")), view), Literal(" WHERE 1 = 0"))))
 				return false;
 			short cols;
 			SQLNumResultCols(stmt, &cols);
@@ -76,19 +76,19 @@ internal partial class Module
 				ulong size;
 				SQLDescribeCol(stmt, i, (byte*)node + 4, 172, &length, &type, (uint*)&size, &digits, &nullable);
 				*(int*)((byte*)node + 176) = -999;
-				azb(@this, (MsasViewInfo*)view, node);
+				AddTypeNode(@this, (MsasViewInfo*)view, node);
 			}
-			strcat(strcat(strcat(strcpy(text, bio("DROP VIEW IF EXISTS ")), (sbyte*)con), bio(".")), view + 80);
-			if (!bjf(con, text))
+			strcat(strcat(strcat(strcpy(text, Literal("DROP VIEW IF EXISTS ")), (sbyte*)con), Literal(".")), view + 80);
+			if (!Execute(con, text))
 				return false;
-			strcat(strcat(strcat(strcat(strcpy(text, bio("CREATE VIEW ")), (sbyte*)con), bio(".")), view + 80), bio(" AS SELECT "));
+			strcat(strcat(strcat(strcat(strcpy(text, Literal("CREATE VIEW ")), (sbyte*)con), Literal(".")), view + 80), Literal(" AS SELECT "));
 			for (sbyte* node = (sbyte*)*(int*)(view + 244); node != null; node = (sbyte*)*(int*)(node + 192))
 			{
 				if (*(short*)(node + 180) != 0)
-					sprintf(text + strlen(text), bio("CAST(%s AS NUMERIC(%d,%d)) AS "), node + 4, *(short*)(node + 180), *(int*)(node + 184));
-				strcat(strcat(text, node + 4), *(int*)(node + 192) != 0 ? bio(", ") : bio(" FROM "));
+					sprintf(text + strlen(text), Literal("CAST(%s AS NUMERIC(%d,%d)) AS "), node + 4, *(short*)(node + 180), *(int*)(node + 184));
+				strcat(strcat(text, node + 4), *(int*)(node + 192) != 0 ? Literal(", ") : Literal(" FROM "));
 			}
-			if (!bjf(con, strcat(text, view)))
+			if (!Execute(con, strcat(text, view)))
 				return false;
 			Mappings* mapping = (Mappings*)@new(164u);
 			strcpy((sbyte*)mapping, view);
