@@ -47,7 +47,7 @@ internal static unsafe class Tests
 
 	static sbyte* S(string s) => Module.Literal(s);
 	static string Str(void* p) => new string((sbyte*)p);
-	static string Str(ATL.cm* p) => new string(Module.op_Implicit((ATL.cu*)p));
+	static string Str(ATL.CStringT* p) => new string(Module.op_Implicit((ATL.CSimpleStringT*)p));
 	static int Int(void* p, int offset) => *(int*)((byte*)p + offset);
 
 	// The program as a process on the sample settings, key=value lines replacing theirs; its status and output.
@@ -94,19 +94,19 @@ internal static unsafe class Tests
 
 	static void TestCStringTrimLowerCopyAndAppend()
 	{
-		ATL.cm a, b;
+		ATL.CStringT a, b;
 		Module.Construct(&a);
 		Module.op_Assign(&a, S(" \"Sales\"  "));
 		Module.MakeLower(Module.Trim(&a, S(" \"")));
 		Is("sales", Str(&a), "trimmed and in lower case");
 		Module.Construct(&b, &a);
-		Is(Str(Module.op_Implicit((ATL.cu*)&a)), Str(Module.op_Implicit((ATL.cu*)&b)), "copy");
-		Is(2, Int(Module.GetData((ATL.cu*)&a), 12), "references of a shared copy");
+		Is(Str(Module.op_Implicit((ATL.CSimpleStringT*)&a)), Str(Module.op_Implicit((ATL.CSimpleStringT*)&b)), "copy");
+		Is(2, Int(Module.GetData((ATL.CSimpleStringT*)&a), 12), "references of a shared copy");
 		Module.op_AdditionAssignment(&b, S("_view_of_the_fact_table"));
 		Module.op_AdditionAssignment(&b, S("_number_1"));
 		Is("sales", Str(&a), "the original after the copy changed");
 		Is("sales_view_of_the_fact_table_number_1", Str(&b), "appended");
-		Is(1, Int(Module.GetData((ATL.cu*)&a), 12), "references after the fork");
+		Is(1, Int(Module.GetData((ATL.CSimpleStringT*)&a), 12), "references after the fork");
 		Module.op_Assign(&b, &a);
 		Is("sales", Str(&b), "assigned");
 		Is(false, Module.op_Inequality(&a, S("sales")), "compared");

@@ -2,10 +2,10 @@
 // a CString points at its characters, a 16-byte CStringData (+0 manager, +4 length, +8 allocated, +12 references) before them.
 internal partial class Module
 {
-	public static uint kd;
-	public static bool kb;
-	public static int km;
-	public static int kg;
+	public static uint initFlags;
+	public static bool isWin9x;
+	public static int defaultManager;
+	public static int dsoGuids;
 
 	public static unsafe void AtlThrow(int hr)
 	{
@@ -37,29 +37,29 @@ internal partial class Module
 			free((void*)@this);
 	}
 
-	public static unsafe void Construct(ATL.cc* @this, int lp)
+	public static unsafe void Construct(ATL.CComPtrBase* @this, int lp)
 	{
 		*(int*)@this = lp;
 		if (lp != 0)
 			((delegate* unmanaged[Cdecl]<void*, uint>)VtableEntry(lp, 1))((void*)lp);
 	}
 
-	public static unsafe void Destroy(ATL.cd* @this)
+	public static unsafe void Destroy(ATL.CComPtrBase_IUnknown* @this)
 	{
 		ReleaseInterface((int*)@this);
 	}
 
-	public static unsafe sbyte** GetAt(ATL.cf* @this, int nIndex)
+	public static unsafe sbyte** GetAt(ATL.CSimpleArray* @this, int nIndex)
 	{
 		return (sbyte**)(*(int*)@this + nIndex * 4);
 	}
 
-	public static unsafe void Construct(ATL.cd* @this, IUnknown* lp)
+	public static unsafe void Construct(ATL.CComPtrBase_IUnknown* @this, IUnknown* lp)
 	{
-		Construct((ATL.cc*)@this, (int)lp);
+		Construct((ATL.CComPtrBase*)@this, (int)lp);
 	}
 
-	public static unsafe sbyte* AllocateBytes(ATL.ad* @this, uint nElements)
+	public static unsafe sbyte* AllocateBytes(ATL.CTempBuffer* @this, uint nElements)
 	{
 		if (nElements > 128u)
 			AllocateHeap(@this, nElements);
@@ -68,13 +68,13 @@ internal partial class Module
 		return (sbyte*)*(int*)@this;
 	}
 
-	public static unsafe ATL.cu* Construct(ATL.cu* @this, ATL.IAtlStringMgr* pStringMgr)
+	public static unsafe ATL.CSimpleStringT* Construct(ATL.CSimpleStringT* @this, ATL.IAtlStringMgr* pStringMgr)
 	{
 		Attach(@this, Allocate(pStringMgr, 0));
 		return @this;
 	}
 
-	public static unsafe ATL.cu* Construct(ATL.cu* @this, sbyte* pch, int nLength, ATL.IAtlStringMgr* pStringMgr)
+	public static unsafe ATL.CSimpleStringT* Construct(ATL.CSimpleStringT* @this, sbyte* pch, int nLength, ATL.IAtlStringMgr* pStringMgr)
 	{
 		Construct(@this, pStringMgr);
 		SetString(@this, pch, nLength);
@@ -83,23 +83,23 @@ internal partial class Module
 
 	public static unsafe ATL.IAtlStringMgr* GetDefaultManager()
 	{
-		if (km == 0)
-			km = (int)malloc(4u);
-		return (ATL.IAtlStringMgr*)km;
+		if (defaultManager == 0)
+			defaultManager = (int)malloc(4u);
+		return (ATL.IAtlStringMgr*)defaultManager;
 	}
 
-	public static unsafe int Compare(ATL.cm* str1, sbyte* psz2)
+	public static unsafe int Compare(ATL.CStringT* str1, sbyte* psz2)
 	{
-		return StringCompare(GetString((ATL.cu*)str1), psz2);
+		return StringCompare(GetString((ATL.CSimpleStringT*)str1), psz2);
 	}
 
-	public static unsafe void SetLength(ATL.cu* @this, int nLength)
+	public static unsafe void SetLength(ATL.CSimpleStringT* @this, int nLength)
 	{
 		*(int*)((byte*)GetData(@this) + 4) = nLength;
 		GetString(@this)[nLength] = 0;
 	}
 
-	public static unsafe void Truncate(ATL.cu* @this, int nNewLength)
+	public static unsafe void Truncate(ATL.CSimpleStringT* @this, int nNewLength)
 	{
 		GetBuffer(@this, nNewLength);
 		SetLength(@this, nNewLength);
@@ -111,7 +111,7 @@ internal partial class Module
 		return @this;
 	}
 
-	public static unsafe void Empty(ATL.cu* @this)
+	public static unsafe void Empty(ATL.CSimpleStringT* @this)
 	{
 		ATL.CStringData* pData = GetData(@this);
 		if (IsShared(pData))
@@ -123,7 +123,7 @@ internal partial class Module
 			SetLength(@this, 0);
 	}
 
-	public static unsafe void Fork(ATL.cu* @this, int nLength)
+	public static unsafe void Fork(ATL.CSimpleStringT* @this, int nLength)
 	{
 		ATL.CStringData* pOld = GetData(@this);
 		int length = *(int*)((byte*)pOld + 4);
@@ -134,7 +134,7 @@ internal partial class Module
 		Attach(@this, pNew);
 	}
 
-	public static unsafe void Reallocate(ATL.cu* @this, int nLength)
+	public static unsafe void Reallocate(ATL.CSimpleStringT* @this, int nLength)
 	{
 		Fork(@this, nLength);
 	}
@@ -183,17 +183,17 @@ internal partial class Module
 	// The GUIDs the DSO stand-in answers to: {44534F0k-0000-...}; k 0 the server's class, 1 _Server ... 8 _ICommon.
 	public static unsafe _GUID* DsoGuid(int k)
 	{
-		if (kg == 0)
+		if (dsoGuids == 0)
 		{
-			kg = (int)malloc(144u);
-			memset((void*)kg, 0, 144u);
+			dsoGuids = (int)malloc(144u);
+			memset((void*)dsoGuids, 0, 144u);
 			for (int i = 0; i < 9; i++)
-				*(int*)(kg + i * 16) = 0x44534F00 + i;
+				*(int*)(dsoGuids + i * 16) = 0x44534F00 + i;
 		}
-		return (_GUID*)(kg + k * 16);
+		return (_GUID*)(dsoGuids + k * 16);
 	}
 
-	public static unsafe int CreateInstance(cn* @this, _GUID* rclsid, IUnknown* pOuter, uint dwClsContext)
+	public static unsafe int CreateInstance(_ServerPtr* @this, _GUID* rclsid, IUnknown* pOuter, uint dwClsContext)
 	{
 		void* p;
 		int hr = CoCreateInstance(rclsid, pOuter, dwClsContext, GetServerIID(), &p);
@@ -202,32 +202,32 @@ internal partial class Module
 		return hr;
 	}
 
-	public static unsafe void Release(cn* @this) { ReleaseInterface((int*)@this); }
-	public static unsafe void Release(co* @this) { ReleaseInterface((int*)@this); }
-	public static unsafe void Release(cq* @this) { ReleaseInterface((int*)@this); }
-	public static unsafe void Release(cr* @this) { ReleaseInterface((int*)@this); }
-	public static unsafe void Release(du* @this) { ReleaseInterface((int*)@this); }
-	public static unsafe void Release(dt* @this) { ReleaseInterface((int*)@this); }
-	public static unsafe void Release(dz* @this) { ReleaseInterface((int*)@this); }
-	public static unsafe void Release(ee* @this) { ReleaseInterface((int*)@this); }
-	public static unsafe void Release(eq* @this) { ReleaseInterface((int*)@this); }
+	public static unsafe void Release(_ServerPtr* @this) { ReleaseInterface((int*)@this); }
+	public static unsafe void Release(_DatabasePtr* @this) { ReleaseInterface((int*)@this); }
+	public static unsafe void Release(_CubePtr* @this) { ReleaseInterface((int*)@this); }
+	public static unsafe void Release(_OlapCollectionPtr* @this) { ReleaseInterface((int*)@this); }
+	public static unsafe void Release(_DimensionPtr* @this) { ReleaseInterface((int*)@this); }
+	public static unsafe void Release(_LevelPtr* @this) { ReleaseInterface((int*)@this); }
+	public static unsafe void Release(_CommandPtr* @this) { ReleaseInterface((int*)@this); }
+	public static unsafe void Release(_MeasurePtr* @this) { ReleaseInterface((int*)@this); }
+	public static unsafe void Release(_ICommonPtr* @this) { ReleaseInterface((int*)@this); }
 
-	public static unsafe void AddRef(cr* @this)
+	public static unsafe void AddRef(_OlapCollectionPtr* @this)
 	{
-		Construct((ATL.cc*)@this, *(int*)@this);
+		Construct((ATL.CComPtrBase*)@this, *(int*)@this);
 	}
 
-	public static unsafe cr* op_Assign(cr* @this, _OlapCollection* p)
+	public static unsafe _OlapCollectionPtr* op_Assign(_OlapCollectionPtr* @this, _OlapCollection* p)
 	{
 		if (*(int*)@this != (int)p)
 		{
 			Release(@this);
-			Construct((ATL.cc*)@this, (int)p);
+			Construct((ATL.CComPtrBase*)@this, (int)p);
 		}
 		return @this;
 	}
 
-	public static unsafe int QueryStdInterfaces(co* @this, _variant_t* varSrc)
+	public static unsafe int QueryStdInterfaces(_DatabasePtr* @this, _variant_t* varSrc)
 	{
 		void* p;
 		int hr = QueryVariantInterface(varSrc, GetDatabaseIID(), &p);
@@ -235,7 +235,7 @@ internal partial class Module
 		return hr;
 	}
 
-	public static unsafe int QueryStdInterfaces(cq* @this, _variant_t* varSrc)
+	public static unsafe int QueryStdInterfaces(_CubePtr* @this, _variant_t* varSrc)
 	{
 		void* p;
 		int hr = QueryVariantInterface(varSrc, GetCubeIID(), &p);
@@ -243,7 +243,7 @@ internal partial class Module
 		return hr;
 	}
 
-	public static unsafe int QueryStdInterfaces(du* @this, _variant_t* varSrc)
+	public static unsafe int QueryStdInterfaces(_DimensionPtr* @this, _variant_t* varSrc)
 	{
 		void* p;
 		int hr = QueryVariantInterface(varSrc, GetDimensionIID(), &p);
@@ -251,7 +251,7 @@ internal partial class Module
 		return hr;
 	}
 
-	public static unsafe int QueryStdInterfaces(dt* @this, _variant_t* varSrc)
+	public static unsafe int QueryStdInterfaces(_LevelPtr* @this, _variant_t* varSrc)
 	{
 		void* p;
 		int hr = QueryVariantInterface(varSrc, GetLevelIID(), &p);
@@ -259,7 +259,7 @@ internal partial class Module
 		return hr;
 	}
 
-	public static unsafe int QueryStdInterfaces(dz* @this, _variant_t* varSrc)
+	public static unsafe int QueryStdInterfaces(_CommandPtr* @this, _variant_t* varSrc)
 	{
 		void* p;
 		int hr = QueryVariantInterface(varSrc, GetCommandIID(), &p);
@@ -267,7 +267,7 @@ internal partial class Module
 		return hr;
 	}
 
-	public static unsafe int QueryStdInterfaces(ee* @this, _variant_t* varSrc)
+	public static unsafe int QueryStdInterfaces(_MeasurePtr* @this, _variant_t* varSrc)
 	{
 		void* p;
 		int hr = QueryVariantInterface(varSrc, GetMeasureIID(), &p);
@@ -275,7 +275,7 @@ internal partial class Module
 		return hr;
 	}
 
-	public static unsafe int QueryStdInterfaces(eq* @this, _variant_t* varSrc)
+	public static unsafe int QueryStdInterfaces(_ICommonPtr* @this, _variant_t* varSrc)
 	{
 		void* p;
 		int hr = QueryVariantInterface(varSrc, GetICommonIID(), &p);

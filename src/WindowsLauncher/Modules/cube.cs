@@ -9,7 +9,7 @@ internal partial class Module
 		return ((delegate* unmanaged[Cdecl]<void*, void*, void*, int>)VtableEntry(p, slot))((void*)p, a, b);
 	}
 
-	public static unsafe void GetStringMember(int p, int slot, ATL.cm* str)
+	public static unsafe void GetStringMember(int p, int slot, ATL.CStringT* str)
 	{
 		ushort* bstr = null;
 		CheckError(CallMember(p, slot, &bstr, null));
@@ -17,7 +17,7 @@ internal partial class Module
 		SysFreeString(bstr);
 	}
 
-	public static unsafe int GetCollection(int p, int slot, cr* coll)
+	public static unsafe int GetCollection(int p, int slot, _OlapCollectionPtr* coll)
 	{
 		_OlapCollection* pColl = null;
 		int count;
@@ -28,7 +28,7 @@ internal partial class Module
 	}
 
 	// Item nIndex (from 1) of a collection, or the item named name where it is not null.
-	public static unsafe int GetItem(cr* coll, int nIndex, sbyte* name, _variant_t* item)
+	public static unsafe int GetItem(_OlapCollectionPtr* coll, int nIndex, sbyte* name, _variant_t* item)
 	{
 		_variant_t index;
 		Construct(&index, nIndex);
@@ -43,7 +43,7 @@ internal partial class Module
 		return hr;
 	}
 
-	public static unsafe void FindItem(cr* coll, sbyte* kind, sbyte* name, _variant_t* item)
+	public static unsafe void FindItem(_OlapCollectionPtr* coll, sbyte* kind, sbyte* name, _variant_t* item)
 	{
 		int hr = GetItem(coll, 0, name, item);
 		if (hr < 0)
@@ -53,9 +53,9 @@ internal partial class Module
 	}
 
 	// A table or column name as the views know it: after the last '.', without quotes or brackets, in lower case.
-	public static unsafe void NormalizeName(ATL.cm* str)
+	public static unsafe void NormalizeName(ATL.CStringT* str)
 	{
-		sbyte* name = GetString((ATL.cu*)str);
+		sbyte* name = GetString((ATL.CSimpleStringT*)str);
 		sbyte* dot;
 		while ((dot = strchr(name, '.')) != null)
 			name = dot + 1;
@@ -64,17 +64,17 @@ internal partial class Module
 	}
 
 	// One side of a join, "table"."column".
-	public static unsafe void SplitJoinSide(sbyte* side, ATL.cm* table, ATL.cm* column)
+	public static unsafe void SplitJoinSide(sbyte* side, ATL.CStringT* table, ATL.CStringT* column)
 	{
 		Construct(column);
 		NormalizeName(op_Assign(column, side));
 		Construct(table);
 		op_Assign(table, side);
 		sbyte* dot = null;
-		for (sbyte* p = GetString((ATL.cu*)table); (p = strchr(p, '.')) != null; p++)
+		for (sbyte* p = GetString((ATL.CSimpleStringT*)table); (p = strchr(p, '.')) != null; p++)
 			dot = p;
 		if (dot != null)
-			Truncate((ATL.cu*)table, (int)(dot - GetString((ATL.cu*)table)));
+			Truncate((ATL.CSimpleStringT*)table, (int)(dot - GetString((ATL.CSimpleStringT*)table)));
 		NormalizeName(table);
 	}
 
@@ -97,7 +97,7 @@ internal partial class Module
 	// The column of a level or measure, typed by GetPrecisionAndScale, into the view of its table.
 	public static unsafe void AddColumn(MSASCon* @this, MsasViewInfo* pView, int p)
 	{
-		ATL.cm column;
+		ATL.CStringT column;
 		Construct(&column);
 		GetStringMember(p, 6, &column);
 		NormalizeName(&column);
@@ -105,7 +105,7 @@ internal partial class Module
 		CheckError(CallMember(p, 12, &type, null));
 		TypeNode* node = (TypeNode*)@new(196u);
 		memset((void*)node, 0, 196u);
-		strcpy((sbyte*)node + 4, GetString((ATL.cu*)&column));
+		strcpy((sbyte*)node + 4, GetString((ATL.CSimpleStringT*)&column));
 		*(int*)((byte*)node + 176) = type;
 		GetPrecisionAndScale(@this, type, (int*)((byte*)node + 184), (short*)((byte*)node + 180));
 		AddTypeNode(@this, pView, node);
@@ -126,7 +126,7 @@ internal partial class Module
 			sbyte* right = strchr(cond, '=');
 			if (right != null)
 			{
-				ATL.cm lt, lc, rt, rc;
+				ATL.CStringT lt, lc, rt, rc;
 				*right = 0;
 				SplitJoinSide(cond, &lt, &lc);
 				SplitJoinSide(right + 1, &rt, &rc);
@@ -136,8 +136,8 @@ internal partial class Module
 					sbyte* dim = (sbyte*)sMsasInfo + i * 92;
 					if (*(int*)(dim + 88) == i && Compare(factLeft ? &rt : &lt, dim) == 0)
 					{
-						strcpy((sbyte*)sMsasJoins + i * 160, GetString((ATL.cu*)(factLeft ? &lc : &rc)));
-						strcpy((sbyte*)sMsasJoins + i * 160 + 80, GetString((ATL.cu*)(factLeft ? &rc : &lc)));
+						strcpy((sbyte*)sMsasJoins + i * 160, GetString((ATL.CSimpleStringT*)(factLeft ? &lc : &rc)));
+						strcpy((sbyte*)sMsasJoins + i * 160 + 80, GetString((ATL.CSimpleStringT*)(factLeft ? &rc : &lc)));
 					}
 				}
 				Destroy(&lt);
@@ -153,31 +153,31 @@ internal partial class Module
 	// [1..] the dimensions, +88 as Generate reads it; returns the number of dimensions.
 	public static unsafe int ReadCube(MSASCon* @this, MSASInfo** ppInfo, MsasJoinInfo** ppJoins)
 	{
-		cr coll;
+		_OlapCollectionPtr coll;
 		_variant_t item;
-		ATL.cm str;
-		Construct((cn*)@this, DsoGuid(0), null, 23u);
+		ATL.CStringT str;
+		Construct((_ServerPtr*)@this, DsoGuid(0), null, 23u);
 		ushort* name = ConvertStringToBSTR((sbyte*)@this + 41);
-		int hr = CallMember((int)op_MemberSelection((cn*)@this), 3, name, null);
+		int hr = CallMember((int)op_MemberSelection((_ServerPtr*)@this), 3, name, null);
 		SysFreeString(name);
 		if (hr < 0)
 			printf(Literal("server %s does not connect\n"), (sbyte*)@this + 41, null);
 		CheckError(hr);
-		GetCollection((int)op_MemberSelection((cn*)@this), 5, Construct(&coll));
+		GetCollection((int)op_MemberSelection((_ServerPtr*)@this), 5, Construct(&coll));
 		FindItem(&coll, Literal("database"), (sbyte*)@this + 91, &item);
-		op_Assign((co*)((byte*)@this + 4), &item);
+		op_Assign((_DatabasePtr*)((byte*)@this + 4), &item);
 		Destroy(&item);
-		GetCollection((int)op_MemberSelection((co*)((byte*)@this + 4)), 5, Construct(&coll));
+		GetCollection((int)op_MemberSelection((_DatabasePtr*)((byte*)@this + 4)), 5, Construct(&coll));
 		FindItem(&coll, Literal("cube"), (sbyte*)@this + 141, &item);
-		op_Assign((cq*)((byte*)@this + 8), &item);
+		op_Assign((_CubePtr*)((byte*)@this + 8), &item);
 		Destroy(&item);
-		int cube = (int)op_MemberSelection((cq*)((byte*)@this + 8));
+		int cube = (int)op_MemberSelection((_CubePtr*)((byte*)@this + 8));
 
 		Construct(&str);
 		GetStringMember(cube, 6, &str);
 		NormalizeName(&str);
-		strcpy((sbyte*)@this + 191, GetString((ATL.cu*)&str));
-		cr dims;
+		strcpy((sbyte*)@this + 191, GetString((ATL.CSimpleStringT*)&str));
+		_OlapCollectionPtr dims;
 		int cDims = GetCollection(cube, 8, Construct(&dims));
 		MSASInfo* info = (MSASInfo*)@new((uint)(cDims + 1) * 92u);
 		MsasJoinInfo* joins = (MsasJoinInfo*)@new((uint)(cDims + 1) * 160u);
@@ -190,7 +190,7 @@ internal partial class Module
 		*(int*)((byte*)info + 80) = GetCollection(cube, 10, Construct(&coll));
 		for (int i = 1; i <= *(int*)((byte*)info + 80); i++)
 		{
-			ee measure;
+			_MeasurePtr measure;
 			CheckError(GetItem(&coll, i, null, &item));
 			op_Assign(Construct(&measure), &item);
 			Destroy(&item);
@@ -201,10 +201,10 @@ internal partial class Module
 
 		for (int i = 1; i <= cDims; i++)
 		{
-			du dim;
-			eq common;
-			cr levels;
-			ATL.cm table;
+			_DimensionPtr dim;
+			_ICommonPtr common;
+			_OlapCollectionPtr levels;
+			ATL.CStringT table;
 			sbyte* entry = (sbyte*)info + i * 92;
 			CheckError(GetItem(&dims, i, null, &item));
 			op_Assign(Construct(&dim), &item);
@@ -221,12 +221,12 @@ internal partial class Module
 					n = -j;
 			}
 			*(int*)(entry + 88) = n;
-			strcpy(entry, GetString((ATL.cu*)(n > 0 ? &table : &str)));
-			MsasViewInfo* view = GetView(@this, GetString((ATL.cu*)&table), n > 0 ? i : n < 0 ? -n : 0);
+			strcpy(entry, GetString((ATL.CSimpleStringT*)(n > 0 ? &table : &str)));
+			MsasViewInfo* view = GetView(@this, GetString((ATL.CSimpleStringT*)&table), n > 0 ? i : n < 0 ? -n : 0);
 			*(int*)(entry + 80) = GetCollection((int)op_MemberSelection(&dim), 9, Construct(&levels));
 			for (int k = 1; k <= *(int*)(entry + 80); k++)
 			{
-				dt level;
+				_LevelPtr level;
 				CheckError(GetItem(&levels, k, null, &item));
 				op_Assign(Construct(&level), &item);
 				Destroy(&item);
@@ -241,7 +241,7 @@ internal partial class Module
 		Destroy(&dims);
 
 		GetStringMember(cube, 7, &str);
-		ReadJoins(@this, info, joins, cDims, GetBuffer((ATL.cu*)&str, GetLength((ATL.cu*)&str)));
+		ReadJoins(@this, info, joins, cDims, GetBuffer((ATL.CSimpleStringT*)&str, GetLength((ATL.CSimpleStringT*)&str)));
 		Destroy(&str);
 		*ppInfo = info;
 		*ppJoins = joins;

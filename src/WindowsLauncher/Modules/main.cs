@@ -85,9 +85,9 @@ internal partial class Module
 				strcpy((sbyte*)info + i * 92, view);
 		}
 		Generate((XMLGen*)((byte*)con + 1080), info, joins, cDims, (sbyte*)con + 412, (sbyte*)con + 492);
-		Destroy((cq*)((byte*)con + 8));
-		Destroy((co*)((byte*)con + 4));
-		Destroy((cn*)con);
+		Destroy((_CubePtr*)((byte*)con + 8));
+		Destroy((_DatabasePtr*)((byte*)con + 4));
+		Destroy((_ServerPtr*)con);
 		CoUninitialize();
 		return 0;
 	}

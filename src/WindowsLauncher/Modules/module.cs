@@ -564,21 +564,21 @@ internal partial class Module
 		return (HINSTANCE__*)*(int*)((byte*)@this + 4);
 	}
 
-	public static unsafe ATL.x* Construct(ATL.x* @this, ATL.x* lp)
+	public static unsafe ATL.CComPtr* Construct(ATL.CComPtr* @this, ATL.CComPtr* lp)
 	{
-		Construct((ATL.cc*)@this, *(int*)(lp));
+		Construct((ATL.CComPtrBase*)@this, *(int*)(lp));
 		return @this;
 	}
 
-	public static unsafe ATL.aa* Construct(ATL.aa* @this, ATL.aa* lp)
+	public static unsafe ATL.CComQIPtr* Construct(ATL.CComQIPtr* @this, ATL.CComQIPtr* lp)
 	{
-		Construct((ATL.ab*)@this, (IUnknown*)*(int*)(lp));
+		Construct((ATL.CComPtr_IUnknown*)@this, (IUnknown*)*(int*)(lp));
 		return @this;
 	}
 
-	public static unsafe void Destroy(ATL.ab* @this)
+	public static unsafe void Destroy(ATL.CComPtr_IUnknown* @this)
 	{
-		Destroy((ATL.cd*)@this);
+		Destroy((ATL.CComPtrBase_IUnknown*)@this);
 	}
 
 	public static unsafe ATL.CComBSTR* Construct(ATL.CComBSTR* @this, ATL.CComBSTR* src)
@@ -634,13 +634,13 @@ internal partial class Module
 	public static unsafe ATL._ATL_WIN_MODULE70* Construct(ATL._ATL_WIN_MODULE70* @this)
 	{
 		Construct((ATL.CComCriticalSection*)((byte*)@this + 4));
-		Construct((ATL.cf*)((byte*)@this + 32));
+		Construct((ATL.CSimpleArray*)((byte*)@this + 32));
 		return @this;
 	}
 
 	public static unsafe void Destroy(ATL._ATL_WIN_MODULE70* @this)
 	{
-		Destroy((ATL.cf*)((byte*)@this + 32));
+		Destroy((ATL.CSimpleArray*)((byte*)@this + 32));
 	}
 
 	public static unsafe ATL.CRegKey* Construct(ATL.CRegKey* @this, ATL.CRegKey* key)
@@ -666,7 +666,7 @@ internal partial class Module
 		if (*(int*)pWinModule != 44)
 			return -2147024809;
 
-		ATL.cf* classes = (ATL.cf*)((byte*)pWinModule + 32);
+		ATL.CSimpleArray* classes = (ATL.CSimpleArray*)((byte*)pWinModule + 32);
 		for (int i = 0; i < GetSize(classes); i++)
 			UnregisterClassA(*GetAt(classes, i), hInst);
 
@@ -683,13 +683,13 @@ internal partial class Module
 
 	public static unsafe void InitThunk(void** ppThunk, void* pfnWin9x, void* pfnNT)
 	{
-		if ((kd & 1u) == 0)
+		if ((initFlags & 1u) == 0)
 		{
-			kd = kd | 1u;
-			kb = (GetVersion() & 2147483648u) != 0u;
+			initFlags = initFlags | 1u;
+			isWin9x = (GetVersion() & 2147483648u) != 0u;
 		}
 
-		void* pfnThunk = (!kb ? pfnNT : pfnWin9x);
+		void* pfnThunk = (!isWin9x ? pfnNT : pfnWin9x);
 		InterlockedExchangePointer(ppThunk, pfnThunk);
 	}
 
@@ -850,41 +850,41 @@ internal partial class Module
 		}
 	}
 
-	public static unsafe ATL._ATL_SAFE_ALLOCA_IMPL.o* Construct(ATL._ATL_SAFE_ALLOCA_IMPL.o* @this)
+	public static unsafe ATL._ATL_SAFE_ALLOCA_IMPL.CAtlSafeAllocBufferManager* Construct(ATL._ATL_SAFE_ALLOCA_IMPL.CAtlSafeAllocBufferManager* @this)
 	{
 		*(int*)@this = 0;
 		return @this;
 	}
 
-	public static unsafe ATL.ab* Construct(ATL.ab* @this, IUnknown* lp)
+	public static unsafe ATL.CComPtr_IUnknown* Construct(ATL.CComPtr_IUnknown* @this, IUnknown* lp)
 	{
-		Construct((ATL.cd*)@this, lp);
+		Construct((ATL.CComPtrBase_IUnknown*)@this, lp);
 		return @this;
 	}
 
-	public static unsafe ATL.ad* Construct(ATL.ad* @this)
+	public static unsafe ATL.CTempBuffer* Construct(ATL.CTempBuffer* @this)
 	{
 		*(int*)@this = 0;
 		return @this;
 	}
 
-	public static unsafe void Destroy(ATL.ad* @this)
+	public static unsafe void Destroy(ATL.CTempBuffer* @this)
 	{
 		if (*(int*)@this != (int)((byte*)@this + 4))
 			FreeHeap(@this);
 	}
 
-	public static unsafe sbyte* op_Implicit(ATL.ad* @this)
+	public static unsafe sbyte* op_Implicit(ATL.CTempBuffer* @this)
 	{
 		return (sbyte*)*(int*)@this;
 	}
 
-	public static unsafe sbyte* Allocate(ATL.ad* @this, uint nElements)
+	public static unsafe sbyte* Allocate(ATL.CTempBuffer* @this, uint nElements)
 	{
 		return AllocateBytes(@this, nElements);
 	}
 
-	public static unsafe ATL.cf* Construct(ATL.cf* @this)
+	public static unsafe ATL.CSimpleArray* Construct(ATL.CSimpleArray* @this)
 	{
 		*(int*)@this = 0;
 		*(int*)((byte*)@this + 4) = 0;
@@ -892,17 +892,17 @@ internal partial class Module
 		return @this;
 	}
 
-	public static unsafe void Destroy(ATL.cf* @this)
+	public static unsafe void Destroy(ATL.CSimpleArray* @this)
 	{
 		RemoveAll(@this);
 	}
 
-	public static unsafe int GetSize(ATL.cf* @this)
+	public static unsafe int GetSize(ATL.CSimpleArray* @this)
 	{
 		return *(int*)((byte*)@this + 4);
 	}
 
-	public static unsafe void RemoveAll(ATL.cf* @this)
+	public static unsafe void RemoveAll(ATL.CSimpleArray* @this)
 	{
 		if (*(int*)@this != 0)
 		{
@@ -913,36 +913,36 @@ internal partial class Module
 		*(int*)((byte*)@this + 8) = 0;
 	}
 
-	public static unsafe ATL.bh* Construct(ATL.bh* @this, ushort* psz)
+	public static unsafe ATL.CW2AEX* Construct(ATL.CW2AEX* @this, ushort* psz)
 	{
 		*(int*)@this = (int)((byte*)@this + 4);
 		Init(@this, psz, _AtlGetConversionACP());
 		return @this;
 	}
 
-	public static unsafe void Destroy(ATL.bh* @this)
+	public static unsafe void Destroy(ATL.CW2AEX* @this)
 	{
 		if (*(int*)@this != (int)((byte*)@this + 4))
 			free((void*)*(int*)@this);
 	}
 
-	public static unsafe sbyte* op_Implicit(ATL.bh* @this)
+	public static unsafe sbyte* op_Implicit(ATL.CW2AEX* @this)
 	{
 		return (sbyte*)*(int*)@this;
 	}
 
-	public static unsafe ATL.cm* Construct(ATL.cm* @this)
+	public static unsafe ATL.CStringT* Construct(ATL.CStringT* @this)
 	{
-		Construct((ATL.cu*)@this, GetDefaultManager());
+		Construct((ATL.CSimpleStringT*)@this, GetDefaultManager());
 		return @this;
 	}
 
-	public static unsafe void Destroy(ATL.cm* @this)
+	public static unsafe void Destroy(ATL.CStringT* @this)
 	{
-		Destroy((ATL.cu*)@this);
+		Destroy((ATL.CSimpleStringT*)@this);
 	}
 
-	public static unsafe cn* Construct(cn* @this, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
+	public static unsafe _ServerPtr* Construct(_ServerPtr* @this, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
 	{
 		*(int*)@this = 0;
 		int hr = CreateInstance(@this, clsid, pOuter, dwClsContext);
@@ -951,50 +951,50 @@ internal partial class Module
 		return @this;
 	}
 
-	public static unsafe void Destroy(cn* @this)
+	public static unsafe void Destroy(_ServerPtr* @this)
 	{
 		Release(@this);
 	}
 
-	public static unsafe co* Construct(co* @this)
+	public static unsafe _DatabasePtr* Construct(_DatabasePtr* @this)
 	{
 		*(int*)@this = 0;
 		return @this;
 	}
 
-	public static unsafe void Destroy(co* @this)
+	public static unsafe void Destroy(_DatabasePtr* @this)
 	{
 		Release(@this);
 	}
 
-	public static unsafe cq* Construct(cq* @this)
+	public static unsafe _CubePtr* Construct(_CubePtr* @this)
 	{
 		*(int*)@this = 0;
 		return @this;
 	}
 
-	public static unsafe void Destroy(cq* @this)
+	public static unsafe void Destroy(_CubePtr* @this)
 	{
 		Release(@this);
 	}
 
-	public static unsafe cr* Construct(cr* @this)
+	public static unsafe _OlapCollectionPtr* Construct(_OlapCollectionPtr* @this)
 	{
 		*(int*)@this = 0;
 		return @this;
 	}
 
-	public static unsafe void Destroy(cr* @this)
+	public static unsafe void Destroy(_OlapCollectionPtr* @this)
 	{
 		Release(@this);
 	}
 
-	public static unsafe void FreeHeap(ATL.ad* @this)
+	public static unsafe void FreeHeap(ATL.CTempBuffer* @this)
 	{
 		Free((void*)*(int*)@this);
 	}
 
-	public static unsafe void Init(ATL.bh* @this, ushort* psz, uint nCodePage)
+	public static unsafe void Init(ATL.CW2AEX* @this, ushort* psz, uint nCodePage)
 	{
 		if (psz == null)
 		{
@@ -1015,18 +1015,18 @@ internal partial class Module
 		}
 	}
 
-	public static unsafe void Destroy(ATL.cu* @this)
+	public static unsafe void Destroy(ATL.CSimpleStringT* @this)
 	{
 		ATL.CStringData* pData = GetData(@this);
 		Release(pData);
 	}
 
-	public static unsafe void* GetData(ATL._ATL_SAFE_ALLOCA_IMPL.o.CAtlSafeAllocBufferNode* @this)
+	public static unsafe void* GetData(ATL._ATL_SAFE_ALLOCA_IMPL.CAtlSafeAllocBufferManager.CAtlSafeAllocBufferNode* @this)
 	{
 		return (void*)((byte*)@this + 8);
 	}
 
-	public static unsafe void AllocateHeap(ATL.ad* @this, uint nBytes)
+	public static unsafe void AllocateHeap(ATL.CTempBuffer* @this, uint nBytes)
 	{
 		sbyte* buffer = (sbyte*)Allocate(nBytes);
 		if (buffer == null)
@@ -1034,12 +1034,12 @@ internal partial class Module
 		*(int*)@this = (int)buffer;
 	}
 
-	public static unsafe void Attach(ATL.cu* @this, ATL.CStringData* pData)
+	public static unsafe void Attach(ATL.CSimpleStringT* @this, ATL.CStringData* pData)
 	{
 		*(int*)@this = (int)Data(pData);
 	}
 
-	public static unsafe ATL.CStringData* GetData(ATL.cu* @this)
+	public static unsafe ATL.CStringData* GetData(ATL.CSimpleStringT* @this)
 	{
 		return (ATL.CStringData*)(*(int*)@this - 16);
 	}
@@ -1294,64 +1294,64 @@ internal partial class Module
 		return false;
 	}
 
-	public static unsafe ATL.cm* Construct(ATL.cm* @this, ATL.cm* strSrc)
+	public static unsafe ATL.CStringT* Construct(ATL.CStringT* @this, ATL.CStringT* strSrc)
 	{
-		Construct((ATL.cu*)@this, (ATL.cu*)strSrc);
+		Construct((ATL.CSimpleStringT*)@this, (ATL.CSimpleStringT*)strSrc);
 		return @this;
 	}
 
-	public static unsafe ATL.cm* op_Assign(ATL.cm* @this, ATL.cm* strSrc)
+	public static unsafe ATL.CStringT* op_Assign(ATL.CStringT* @this, ATL.CStringT* strSrc)
 	{
-		op_Assign((ATL.cu*)@this, (ATL.cu*)strSrc);
+		op_Assign((ATL.CSimpleStringT*)@this, (ATL.CSimpleStringT*)strSrc);
 		return @this;
 	}
 
-	public static unsafe ATL.cm* op_Assign(ATL.cm* @this, sbyte* pszSrc)
+	public static unsafe ATL.CStringT* op_Assign(ATL.CStringT* @this, sbyte* pszSrc)
 	{
-		op_Assign((ATL.cu*)@this, pszSrc);
+		op_Assign((ATL.CSimpleStringT*)@this, pszSrc);
 		return @this;
 	}
 
-	public static unsafe ATL.cm* op_AdditionAssignment(ATL.cm* @this, sbyte* pszSrc)
+	public static unsafe ATL.CStringT* op_AdditionAssignment(ATL.CStringT* @this, sbyte* pszSrc)
 	{
-		op_AdditionAssignment((ATL.cu*)@this, pszSrc);
+		op_AdditionAssignment((ATL.CSimpleStringT*)@this, pszSrc);
 		return @this;
 	}
 
-	public static unsafe ATL.cm* MakeLower(ATL.cm* @this)
+	public static unsafe ATL.CStringT* MakeLower(ATL.CStringT* @this)
 	{
-		int length = GetLength((ATL.cu*)@this);
-		sbyte* buffer = GetBuffer((ATL.cu*)@this, length);
+		int length = GetLength((ATL.CSimpleStringT*)@this);
+		sbyte* buffer = GetBuffer((ATL.CSimpleStringT*)@this, length);
 		StringLower(buffer);
-		SetLength((ATL.cu*)@this, length);
+		SetLength((ATL.CSimpleStringT*)@this, length);
 		return @this;
 	}
 
-	public static unsafe ATL.cm* Trim(ATL.cm* @this, sbyte* pszTargets)
+	public static unsafe ATL.CStringT* Trim(ATL.CStringT* @this, sbyte* pszTargets)
 	{
 		return TrimLeft(TrimRight(@this, pszTargets), pszTargets);
 	}
 
-	public static unsafe ushort* AllocSysString(ATL.cm* @this)
+	public static unsafe ushort* AllocSysString(ATL.CStringT* @this)
 	{
-		ushort* bstr = AllocSysString(GetString((ATL.cu*)@this), GetLength((ATL.cu*)@this));
+		ushort* bstr = AllocSysString(GetString((ATL.CSimpleStringT*)@this), GetLength((ATL.CSimpleStringT*)@this));
 		if (bstr == null)
 			ThrowMemoryException();
 		return bstr;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static unsafe bool op_Inequality(ATL.cm* str1, sbyte* psz2)
+	public static unsafe bool op_Inequality(ATL.CStringT* str1, sbyte* psz2)
 	{
 		return Compare(str1, psz2) != 0;
 	}
 
-	public static unsafe sbyte* op_Implicit(ATL.cu* @this)
+	public static unsafe sbyte* op_Implicit(ATL.CSimpleStringT* @this)
 	{
 		return (sbyte*)*(int*)@this;
 	}
 
-	public static unsafe _Server* op_MemberSelection(cn* @this)
+	public static unsafe _Server* op_MemberSelection(_ServerPtr* @this)
 	{
 		if (*(int*)@this == 0)
 			_com_issue_error(-2147467261);
@@ -1359,12 +1359,12 @@ internal partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static unsafe bool op_Inequality(cn* @this, int @null)
+	public static unsafe bool op_Inequality(_ServerPtr* @this, int @null)
 	{
 		return !op_Equality(@this, @null);
 	}
 
-	public static unsafe co* op_Assign(co* @this, _variant_t* varSrc)
+	public static unsafe _DatabasePtr* op_Assign(_DatabasePtr* @this, _variant_t* varSrc)
 	{
 		int hr = QueryStdInterfaces(@this, varSrc);
 		if (hr < 0 && hr != -2147467262)
@@ -1372,7 +1372,7 @@ internal partial class Module
 		return @this;
 	}
 
-	public static unsafe _Database* op_MemberSelection(co* @this)
+	public static unsafe _Database* op_MemberSelection(_DatabasePtr* @this)
 	{
 		if (*(int*)@this == 0)
 			_com_issue_error(-2147467261);
@@ -1380,14 +1380,14 @@ internal partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static unsafe bool op_Equality(co* @this, int @null)
+	public static unsafe bool op_Equality(_DatabasePtr* @this, int @null)
 	{
 		if (@null != 0)
 			_com_issue_error(-2147467261);
 		return *(int*)@this == 0;
 	}
 
-	public static unsafe cq* op_Assign(cq* @this, _variant_t* varSrc)
+	public static unsafe _CubePtr* op_Assign(_CubePtr* @this, _variant_t* varSrc)
 	{
 		int hr = QueryStdInterfaces(@this, varSrc);
 		if (hr < 0 && hr != -2147467262)
@@ -1395,14 +1395,14 @@ internal partial class Module
 		return @this;
 	}
 
-	public static unsafe _Cube* op_MemberSelection(cq* @this)
+	public static unsafe _Cube* op_MemberSelection(_CubePtr* @this)
 	{
 		if (*(int*)@this == 0)
 			_com_issue_error(-2147467261);
 		return (_Cube*)*(int*)@this;
 	}
 
-	public static unsafe cr* Construct(cr* @this, _OlapCollection* pInterface, [MarshalAs(UnmanagedType.U1)] bool fAddRef)
+	public static unsafe _OlapCollectionPtr* Construct(_OlapCollectionPtr* @this, _OlapCollection* pInterface, [MarshalAs(UnmanagedType.U1)] bool fAddRef)
 	{
 		*(int*)@this = (int)pInterface;
 		if (fAddRef)
@@ -1410,20 +1410,20 @@ internal partial class Module
 		return @this;
 	}
 
-	public static unsafe _OlapCollection* op_MemberSelection(cr* @this)
+	public static unsafe _OlapCollection* op_MemberSelection(_OlapCollectionPtr* @this)
 	{
 		if (*(int*)@this == 0)
 			_com_issue_error(-2147467261);
 		return (_OlapCollection*)*(int*)@this;
 	}
 
-	public static unsafe du* Construct(du* @this)
+	public static unsafe _DimensionPtr* Construct(_DimensionPtr* @this)
 	{
 		*(int*)@this = 0;
 		return @this;
 	}
 
-	public static unsafe du* op_Assign(du* @this, _variant_t* varSrc)
+	public static unsafe _DimensionPtr* op_Assign(_DimensionPtr* @this, _variant_t* varSrc)
 	{
 		int hr = QueryStdInterfaces(@this, varSrc);
 		if (hr < 0 && hr != -2147467262)
@@ -1431,25 +1431,25 @@ internal partial class Module
 		return @this;
 	}
 
-	public static unsafe void Destroy(du* @this)
+	public static unsafe void Destroy(_DimensionPtr* @this)
 	{
 		Release(@this);
 	}
 
-	public static unsafe _Dimension* op_MemberSelection(du* @this)
+	public static unsafe _Dimension* op_MemberSelection(_DimensionPtr* @this)
 	{
 		if (*(int*)@this == 0)
 			_com_issue_error(-2147467261);
 		return (_Dimension*)*(int*)@this;
 	}
 
-	public static unsafe dt* Construct(dt* @this)
+	public static unsafe _LevelPtr* Construct(_LevelPtr* @this)
 	{
 		*(int*)@this = 0;
 		return @this;
 	}
 
-	public static unsafe dt* op_Assign(dt* @this, _variant_t* varSrc)
+	public static unsafe _LevelPtr* op_Assign(_LevelPtr* @this, _variant_t* varSrc)
 	{
 		int hr = QueryStdInterfaces(@this, varSrc);
 		if (hr < 0 && hr != -2147467262)
@@ -1457,19 +1457,19 @@ internal partial class Module
 		return @this;
 	}
 
-	public static unsafe void Destroy(dt* @this)
+	public static unsafe void Destroy(_LevelPtr* @this)
 	{
 		Release(@this);
 	}
 
-	public static unsafe _Level* op_MemberSelection(dt* @this)
+	public static unsafe _Level* op_MemberSelection(_LevelPtr* @this)
 	{
 		if (*(int*)@this == 0)
 			_com_issue_error(-2147467261);
 		return (_Level*)*(int*)@this;
 	}
 
-	public static unsafe dz* Construct(dz* @this, _variant_t* varSrc)
+	public static unsafe _CommandPtr* Construct(_CommandPtr* @this, _variant_t* varSrc)
 	{
 		*(int*)@this = 0;
 		int hr = QueryStdInterfaces(@this, varSrc);
@@ -1478,25 +1478,25 @@ internal partial class Module
 		return @this;
 	}
 
-	public static unsafe void Destroy(dz* @this)
+	public static unsafe void Destroy(_CommandPtr* @this)
 	{
 		Release(@this);
 	}
 
-	public static unsafe _Command* op_MemberSelection(dz* @this)
+	public static unsafe _Command* op_MemberSelection(_CommandPtr* @this)
 	{
 		if (*(int*)@this == 0)
 			_com_issue_error(-2147467261);
 		return (_Command*)*(int*)@this;
 	}
 
-	public static unsafe ee* Construct(ee* @this)
+	public static unsafe _MeasurePtr* Construct(_MeasurePtr* @this)
 	{
 		*(int*)@this = 0;
 		return @this;
 	}
 
-	public static unsafe ee* op_Assign(ee* @this, _variant_t* varSrc)
+	public static unsafe _MeasurePtr* op_Assign(_MeasurePtr* @this, _variant_t* varSrc)
 	{
 		int hr = QueryStdInterfaces(@this, varSrc);
 		if (hr < 0 && hr != -2147467262)
@@ -1504,19 +1504,19 @@ internal partial class Module
 		return @this;
 	}
 
-	public static unsafe void Destroy(ee* @this)
+	public static unsafe void Destroy(_MeasurePtr* @this)
 	{
 		Release(@this);
 	}
 
-	public static unsafe _Measure* op_MemberSelection(ee* @this)
+	public static unsafe _Measure* op_MemberSelection(_MeasurePtr* @this)
 	{
 		if (*(int*)@this == 0)
 			_com_issue_error(-2147467261);
 		return (_Measure*)*(int*)@this;
 	}
 
-	public static unsafe eq* Construct(eq* @this, _variant_t* varSrc)
+	public static unsafe _ICommonPtr* Construct(_ICommonPtr* @this, _variant_t* varSrc)
 	{
 		*(int*)@this = 0;
 		int hr = QueryStdInterfaces(@this, varSrc);
@@ -1525,31 +1525,31 @@ internal partial class Module
 		return @this;
 	}
 
-	public static unsafe void Destroy(eq* @this)
+	public static unsafe void Destroy(_ICommonPtr* @this)
 	{
 		Release(@this);
 	}
 
-	public static unsafe _ICommon* op_MemberSelection(eq* @this)
+	public static unsafe _ICommon* op_MemberSelection(_ICommonPtr* @this)
 	{
 		if (*(int*)@this == 0)
 			_com_issue_error(-2147467261);
 		return (_ICommon*)*(int*)@this;
 	}
 
-	public static unsafe ATL.cm* Construct(ATL.cm* @this, ATL.IAtlStringMgr* pStringMgr)
+	public static unsafe ATL.CStringT* Construct(ATL.CStringT* @this, ATL.IAtlStringMgr* pStringMgr)
 	{
-		Construct((ATL.cu*)@this, pStringMgr);
+		Construct((ATL.CSimpleStringT*)@this, pStringMgr);
 		return @this;
 	}
 
-	public static unsafe ATL.cm* TrimRight(ATL.cm* @this, sbyte* pszTargets)
+	public static unsafe ATL.CStringT* TrimRight(ATL.CStringT* @this, sbyte* pszTargets)
 	{
 		if (pszTargets == null || *pszTargets == 0)
 			return @this;
 
 		sbyte* last = null;
-		sbyte* current = GetString((ATL.cu*)@this);
+		sbyte* current = GetString((ATL.CSimpleStringT*)@this);
 		while (*current != 0)
 		{
 			if (StringFindChar(pszTargets, *current) != null)
@@ -1565,34 +1565,34 @@ internal partial class Module
 		}
 		if (last != null)
 		{
-			int length = (int)(last - GetString((ATL.cu*)@this));
-			Truncate((ATL.cu*)@this, length);
+			int length = (int)(last - GetString((ATL.CSimpleStringT*)@this));
+			Truncate((ATL.CSimpleStringT*)@this, length);
 		}
 		return @this;
 	}
 
-	public static unsafe ATL.cm* TrimLeft(ATL.cm* @this, sbyte* pszTargets)
+	public static unsafe ATL.CStringT* TrimLeft(ATL.CStringT* @this, sbyte* pszTargets)
 	{
 		if (pszTargets == null || *pszTargets == 0)
 			return @this;
 
-		sbyte* current = GetString((ATL.cu*)@this);
+		sbyte* current = GetString((ATL.CSimpleStringT*)@this);
 		while (*current != 0 && StringFindChar(pszTargets, *current) != null)
 			current = CharNext(current);
 
-		if (current != GetString((ATL.cu*)@this))
+		if (current != GetString((ATL.CSimpleStringT*)@this))
 		{
-			int offset = (int)(current - GetString((ATL.cu*)@this));
-			sbyte* buffer = GetBuffer((ATL.cu*)@this, GetLength((ATL.cu*)@this));
+			int offset = (int)(current - GetString((ATL.CSimpleStringT*)@this));
+			sbyte* buffer = GetBuffer((ATL.CSimpleStringT*)@this, GetLength((ATL.CSimpleStringT*)@this));
 			current = buffer + offset;
-			int length = GetLength((ATL.cu*)@this) - offset;
+			int length = GetLength((ATL.CSimpleStringT*)@this) - offset;
 			memmove(buffer, current, (uint)(length + 1));
-			SetLength((ATL.cu*)@this, length);
+			SetLength((ATL.CSimpleStringT*)@this, length);
 		}
 		return @this;
 	}
 
-	public static unsafe ATL.cu* Construct(ATL.cu* @this, ATL.cu* strSrc)
+	public static unsafe ATL.CSimpleStringT* Construct(ATL.CSimpleStringT* @this, ATL.CSimpleStringT* strSrc)
 	{
 		ATL.CStringData* pNewData;
 		ATL.CStringData* pData = GetData(strSrc);
@@ -1601,7 +1601,7 @@ internal partial class Module
 		return @this;
 	}
 
-	public static unsafe ATL.cu* op_Assign(ATL.cu* @this, ATL.cu* strSrc)
+	public static unsafe ATL.CSimpleStringT* op_Assign(ATL.CSimpleStringT* @this, ATL.CSimpleStringT* strSrc)
 	{
 		ATL.CStringData* pSrcData = GetData(strSrc);
 		ATL.CStringData* pOldData = GetData(@this);
@@ -1621,29 +1621,29 @@ internal partial class Module
 		return @this;
 	}
 
-	public static unsafe ATL.cu* op_Assign(ATL.cu* @this, sbyte* pszSrc)
+	public static unsafe ATL.CSimpleStringT* op_Assign(ATL.CSimpleStringT* @this, sbyte* pszSrc)
 	{
 		SetString(@this, pszSrc);
 		return @this;
 	}
 
-	public static unsafe ATL.cu* op_AdditionAssignment(ATL.cu* @this, sbyte* pszSrc)
+	public static unsafe ATL.CSimpleStringT* op_AdditionAssignment(ATL.CSimpleStringT* @this, sbyte* pszSrc)
 	{
 		Append(@this, pszSrc);
 		return @this;
 	}
 
-	public static unsafe sbyte* GetBuffer(ATL.cu* @this, int nMinBufferLength)
+	public static unsafe sbyte* GetBuffer(ATL.CSimpleStringT* @this, int nMinBufferLength)
 	{
 		return PrepareWrite(@this, nMinBufferLength);
 	}
 
-	public static unsafe int GetLength(ATL.cu* @this)
+	public static unsafe int GetLength(ATL.CSimpleStringT* @this)
 	{
 		return *(int*)((byte*)GetData(@this) + 4);
 	}
 
-	public static unsafe sbyte* GetString(ATL.cu* @this)
+	public static unsafe sbyte* GetString(ATL.CSimpleStringT* @this)
 	{
 		return (sbyte*)*(int*)@this;
 	}
@@ -1711,30 +1711,30 @@ internal partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static unsafe bool op_Equality(cn* @this, int @null)
+	public static unsafe bool op_Equality(_ServerPtr* @this, int @null)
 	{
 		if (@null != 0)
 			_com_issue_error(-2147467261);
 		return *(int*)@this == 0;
 	}
 
-	public static unsafe ATL.cm* Construct(ATL.cm* @this, sbyte* pch, int nLength, ATL.IAtlStringMgr* pStringMgr)
+	public static unsafe ATL.CStringT* Construct(ATL.CStringT* @this, sbyte* pch, int nLength, ATL.IAtlStringMgr* pStringMgr)
 	{
-		Construct((ATL.cu*)@this, pch, nLength, pStringMgr);
+		Construct((ATL.CSimpleStringT*)@this, pch, nLength, pStringMgr);
 		return @this;
 	}
 
-	public static unsafe void Append(ATL.cu* @this, sbyte* pszSrc)
+	public static unsafe void Append(ATL.CSimpleStringT* @this, sbyte* pszSrc)
 	{
 		Append(@this, pszSrc, StringLength(pszSrc));
 	}
 
-	public static unsafe void SetString(ATL.cu* @this, sbyte* pszSrc)
+	public static unsafe void SetString(ATL.CSimpleStringT* @this, sbyte* pszSrc)
 	{
 		SetString(@this, pszSrc, StringLength(pszSrc));
 	}
 
-	public static unsafe void SetString(ATL.cu* @this, sbyte* pszSrc, int nLength)
+	public static unsafe void SetString(ATL.CSimpleStringT* @this, sbyte* pszSrc, int nLength)
 	{
 		if (nLength == 0)
 		{
@@ -1756,7 +1756,7 @@ internal partial class Module
 		}
 	}
 
-	public static unsafe sbyte* PrepareWrite(ATL.cu* @this, int nLength)
+	public static unsafe sbyte* PrepareWrite(ATL.CSimpleStringT* @this, int nLength)
 	{
 		ATL.CStringData* pData;
 		int shared;
@@ -1781,7 +1781,7 @@ internal partial class Module
 		return (sbyte*)_mbschr((byte*)pszBlock, (byte)chMatch);
 	}
 
-	public static unsafe void Append(ATL.cu* @this, sbyte* pszSrc, int nLength)
+	public static unsafe void Append(ATL.CSimpleStringT* @this, sbyte* pszSrc, int nLength)
 	{
 		uint offset = (uint)(int)(pszSrc - GetString(@this));
 		uint oldLength = (uint)GetLength(@this);
@@ -1812,7 +1812,7 @@ internal partial class Module
 		return 0;
 	}
 
-	public static unsafe void PrepareWrite2(ATL.cu* @this, int nLength)
+	public static unsafe void PrepareWrite2(ATL.CSimpleStringT* @this, int nLength)
 	{
 		int nNewLength;
 		ATL.CStringData* pData;
@@ -1847,12 +1847,12 @@ internal partial class Module
 		}
 	}
 
-	public static unsafe cr* op_Assign(cr* @this, cr* cp)
+	public static unsafe _OlapCollectionPtr* op_Assign(_OlapCollectionPtr* @this, _OlapCollectionPtr* cp)
 	{
 		return op_Assign(@this, (_OlapCollection*)*(int*)cp);
 	}
 
-	public static unsafe ATL.cm* op_Assign(ATL.cm* @this, ushort* pszSrc)
+	public static unsafe ATL.CStringT* op_Assign(ATL.CStringT* @this, ushort* pszSrc)
 	{
 		int length;
 		if (pszSrc != null)
@@ -1862,13 +1862,13 @@ internal partial class Module
 
 		if (length > 0)
 		{
-			sbyte* buffer = GetBuffer((ATL.cu*)@this, length);
+			sbyte* buffer = GetBuffer((ATL.CSimpleStringT*)@this, length);
 			ConvertToBaseType(buffer, length, pszSrc, -1);
-			SetLength((ATL.cu*)@this, length);
+			SetLength((ATL.CSimpleStringT*)@this, length);
 		}
 		else
 		{
-			Empty((ATL.cu*)@this);
+			Empty((ATL.CSimpleStringT*)@this);
 		}
 		return @this;
 	}
@@ -1878,7 +1878,7 @@ internal partial class Module
 		return IID__Database();
 	}
 
-	public static unsafe void Attach(co* @this, _Database* pInterface)
+	public static unsafe void Attach(_DatabasePtr* @this, _Database* pInterface)
 	{
 		Release(@this);
 		*(int*)@this = (int)pInterface;
@@ -1889,7 +1889,7 @@ internal partial class Module
 		return IID__Cube();
 	}
 
-	public static unsafe void Attach(cq* @this, _Cube* pInterface)
+	public static unsafe void Attach(_CubePtr* @this, _Cube* pInterface)
 	{
 		Release(@this);
 		*(int*)@this = (int)pInterface;
@@ -1900,7 +1900,7 @@ internal partial class Module
 		return IID__Dimension();
 	}
 
-	public static unsafe void Attach(du* @this, _Dimension* pInterface)
+	public static unsafe void Attach(_DimensionPtr* @this, _Dimension* pInterface)
 	{
 		Release(@this);
 		*(int*)@this = (int)pInterface;
@@ -1911,7 +1911,7 @@ internal partial class Module
 		return IID__Level();
 	}
 
-	public static unsafe void Attach(dt* @this, _Level* pInterface)
+	public static unsafe void Attach(_LevelPtr* @this, _Level* pInterface)
 	{
 		Release(@this);
 		*(int*)@this = (int)pInterface;
@@ -1922,7 +1922,7 @@ internal partial class Module
 		return IID__Command();
 	}
 
-	public static unsafe void Attach(dz* @this, _Command* pInterface)
+	public static unsafe void Attach(_CommandPtr* @this, _Command* pInterface)
 	{
 		Release(@this);
 		*(int*)@this = (int)pInterface;
@@ -1933,7 +1933,7 @@ internal partial class Module
 		return IID__Measure();
 	}
 
-	public static unsafe void Attach(ee* @this, _Measure* pInterface)
+	public static unsafe void Attach(_MeasurePtr* @this, _Measure* pInterface)
 	{
 		Release(@this);
 		*(int*)@this = (int)pInterface;
@@ -1944,7 +1944,7 @@ internal partial class Module
 		return IID__ICommon();
 	}
 
-	public static unsafe void Attach(eq* @this, _ICommon* pInterface)
+	public static unsafe void Attach(_ICommonPtr* @this, _ICommon* pInterface)
 	{
 		Release(@this);
 		*(int*)@this = (int)pInterface;
@@ -2066,7 +2066,7 @@ internal partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static unsafe bool IsEmpty(ATL.cu* @this)
+	public static unsafe bool IsEmpty(ATL.CSimpleStringT* @this)
 	{
 		return GetLength(@this) == 0;
 	}

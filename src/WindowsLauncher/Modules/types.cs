@@ -19,7 +19,8 @@ internal struct _bstr_t
 }
 // MSSQLCon: +0 owner, +50 DSN, +104 CacheMapping*, +108 int, +112 password, +164 +168 +172 ODBC environment, connection, statement.
 [StructLayout(LayoutKind.Sequential, Size = 176)] internal struct MSSQLCon { }
-// MSASCon: +0 +4 +8 the server, database and cube (cn co cq), +12 MsasViewInfo*, +41 ... +900 as DESIGN.md, +904 MSSQLCon, +1080 XMLGen.
+// MSASCon: +0 +4 +8 the server, database and cube (_ServerPtr _DatabasePtr _CubePtr), +12 MsasViewInfo*, +41 +91 +141 their names,
+// +191 the fact table's view, +332 ... +812 the connection that the XML names, +900 Mappings*, +904 MSSQLCon, +1080 XMLGen.
 [StructLayout(LayoutKind.Sequential, Size = 1092)] internal struct MSASCon { }
 // XMLGen: +0 the FILE* written, +4 model name, +8 meta name.
 [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct XMLGen { }
@@ -33,15 +34,15 @@ internal struct _bstr_t
 [StructLayout(LayoutKind.Sequential, Size = 196)] internal struct TypeNode { }
 [StructLayout(LayoutKind.Sequential, Size = 164)] internal struct Mappings { }
 [StructLayout(LayoutKind.Sequential, Size = 88)] internal struct CacheMapping { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct cn { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct co { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct cq { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct cr { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct du { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct dt { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct dz { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ee { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct eq { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct _ServerPtr { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct _DatabasePtr { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct _CubePtr { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct _OlapCollectionPtr { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct _DimensionPtr { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct _LevelPtr { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct _CommandPtr { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct _MeasurePtr { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct _ICommonPtr { }
 internal struct _Server { }
 internal struct _Database { }
 internal struct _Cube { }
@@ -61,25 +62,25 @@ namespace ATL
 	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct CAtlException { }
 	[StructLayout(LayoutKind.Sequential, Size = 24)] internal struct CComCriticalSection { }
 	[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct CAtlBaseModule { }
-	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct x { }
-	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct cc { }
-	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct aa { }
-	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ab { }
-	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct cd { }
+	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct CComPtr { }
+	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct CComPtrBase { }
+	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct CComQIPtr { }
+	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct CComPtr_IUnknown { }
+	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct CComPtrBase_IUnknown { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct CComBSTR { }
 	[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct CComVariant { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct CHandle { }
-	[StructLayout(LayoutKind.Sequential, Size = 12)] internal struct cf { }
+	[StructLayout(LayoutKind.Sequential, Size = 12)] internal struct CSimpleArray { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct CRegKey { }
 	[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct CStringData { }
-	[StructLayout(LayoutKind.Sequential, Size = 132)] internal struct ad { }
-	[StructLayout(LayoutKind.Sequential, Size = 132)] internal struct bh { }
-	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct cm { }
-	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct cu { }
+	[StructLayout(LayoutKind.Sequential, Size = 132)] internal struct CTempBuffer { }
+	[StructLayout(LayoutKind.Sequential, Size = 132)] internal struct CW2AEX { }
+	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct CStringT { }
+	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct CSimpleStringT { }
 	internal struct IAtlStringMgr { }
 	internal struct _ATL_SAFE_ALLOCA_IMPL
 	{
-		internal struct o
+		internal struct CAtlSafeAllocBufferManager
 		{
 			internal struct CAtlSafeAllocBufferNode { }
 		}
