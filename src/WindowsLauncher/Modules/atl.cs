@@ -10,7 +10,7 @@ internal partial class Module
 	public static unsafe void AtlThrow(int hr)
 	{
 		ATL.CAtlException e;
-		_CxxThrowException((void*)Construct(&e, hr), null);
+		_CxxThrowException(Construct(&e, hr), null);
 	}
 
 	public static unsafe ushort* Copy(ATL.CComBSTR* @this)
@@ -34,7 +34,7 @@ internal partial class Module
 	public static unsafe void Release(ATL.CStringData* @this)
 	{
 		if (InterlockedDecrement((int*)((byte*)@this + 12)) <= 0)
-			free((void*)@this);
+			free(@this);
 	}
 
 	public static unsafe void Construct(ATL.CComPtrBase* @this, int lp)

@@ -104,7 +104,7 @@ internal partial class Module
 		short type;
 		CheckError(CallMember(p, 12, &type, null));
 		TypeNode* node = (TypeNode*)@new(196u);
-		memset((void*)node, 0, 196u);
+		memset(node, 0, 196u);
 		strcpy((sbyte*)node + 4, GetString((ATL.CSimpleStringT*)&column));
 		*(int*)((byte*)node + 176) = type;
 		GetPrecisionAndScale(@this, type, (int*)((byte*)node + 184), (short*)((byte*)node + 180));
@@ -181,8 +181,8 @@ internal partial class Module
 		int cDims = GetCollection(cube, 8, Construct(&dims));
 		MSASInfo* info = (MSASInfo*)@new((uint)(cDims + 1) * 92u);
 		MsasJoinInfo* joins = (MsasJoinInfo*)@new((uint)(cDims + 1) * 160u);
-		memset((void*)info, 0, (uint)(cDims + 1) * 92u);
-		memset((void*)joins, 0, (uint)(cDims + 1) * 160u);
+		memset(info, 0, (uint)(cDims + 1) * 92u);
+		memset(joins, 0, (uint)(cDims + 1) * 160u);
 		strcpy((sbyte*)info, (sbyte*)@this + 191);
 		MsasViewInfo* fact = GetView(@this, (sbyte*)@this + 191, 0);
 		*(int*)((byte*)info + 84) = GetCollection(cube, 11, Construct(&coll));

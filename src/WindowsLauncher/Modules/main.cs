@@ -20,7 +20,7 @@ internal partial class Module
 			return 1;
 		}
 		MSASCon* con = (MSASCon*)@new(1092u);
-		memset((void*)con, 0, 1092u);
+		memset(con, 0, 1092u);
 		Construct((MSSQLCon*)((byte*)con + 904));
 		sbyte* line = (sbyte*)@new(1024u);
 		while (fgets(line, 1024, file) != null)
@@ -63,7 +63,7 @@ internal partial class Module
 				SetMetaPassword(con, value);
 		}
 		fclose(file);
-		delete((void*)line);
+		delete(line);
 		if (*((sbyte*)con + 41) == 0 || *((sbyte*)con + 91) == 0 || *((sbyte*)con + 141) == 0 || *((sbyte*)con + 954) == 0
 			|| *(int*)((byte*)con + 1084) == 0 || *(int*)((byte*)con + 1088) == 0)
 		{

@@ -427,18 +427,13 @@ internal partial class Module
 
 	public static unsafe uint Release(_bstr_t.Data_t* @this)
 	{
-		int refCount;
 		if (InterlockedDecrement((int*)((byte*)@this + 8)) == 0)
 		{
 			if (@this != null)
 				DeletingDestroy(@this, 1u);
-			refCount = 0;
+			return 0;
 		}
-		else
-		{
-			refCount = *(int*)((byte*)@this + 8);
-		}
-		return (uint)refCount;
+		return (uint)*(int*)((byte*)@this + 8);
 	}
 
 	public static unsafe sbyte* GetString(_bstr_t.Data_t* @this)
@@ -470,8 +465,8 @@ internal partial class Module
 
 	public static unsafe _variant_t* Construct(_variant_t* @this, _variant_t* varSrc)
 	{
-		VariantInit(unchecked((tagVARIANT*)(@this)));
-		CheckError(VariantCopy((tagVARIANT*)(@this), (tagVARIANT*)(varSrc)));
+		VariantInit((tagVARIANT*)@this);
+		CheckError(VariantCopy((tagVARIANT*)@this, (tagVARIANT*)varSrc));
 		return @this;
 	}
 
@@ -479,15 +474,14 @@ internal partial class Module
 	{
 		Destroy(@this);
 		if ((h & 1u) != 0)
-			delete((void*)@this);
+			delete(@this);
 
-		return (void*)@this;
+		return @this;
 	}
 
 	public static unsafe void* Allocate(uint nBytes)
 	{
-		void* pBuffer = (void*)malloc(nBytes);
-		return pBuffer;
+		return malloc(nBytes);
 	}
 
 	public static unsafe void Free(void* p)
@@ -497,14 +491,12 @@ internal partial class Module
 
 	public static unsafe void* InterlockedExchangePointer(void** pp, void* pNew)
 	{
-		void* pOld = ((void*)InterlockedExchange(unchecked((int*)pp), (int)pNew));
-		return pOld;
+		return (void*)InterlockedExchange((int*)pp, (int)pNew);
 	}
 
 	public static uint _AtlGetConversionACP()
 	{
-		int value = 3;
-		return (uint)value;
+		return 3;
 	}
 
 	public static unsafe void TraceV(ATL.CTrace* @this, sbyte* pszFileName, int nLine, uint dwCategory, uint nLevel, sbyte* pszFmt, sbyte* args)
@@ -521,7 +513,7 @@ internal partial class Module
 
 	public static unsafe uint GetCategory(ATL.CTraceCategory* @this)
 	{
-		return (uint)(*(int*)@this);
+		return (uint)*(int*)@this;
 	}
 
 	public static unsafe void AtlRaiseException(uint dwExceptionCode, uint dwExceptionFlags)
@@ -548,15 +540,14 @@ internal partial class Module
 
 	public static unsafe ATL.CComCriticalSection* Construct(ATL.CComCriticalSection* @this)
 	{
-		memset((void*)@this, 0, 24u);
+		memset(@this, 0, 24u);
 		return @this;
 	}
 
 	public static unsafe int Term(ATL.CComCriticalSection* @this)
 	{
-		DeleteCriticalSection(unchecked((_RTL_CRITICAL_SECTION*)(@this)));
-		int result = 0;
-		return result;
+		DeleteCriticalSection((_RTL_CRITICAL_SECTION*)@this);
+		return 0;
 	}
 
 	public static unsafe HINSTANCE__* GetModuleInstance(ATL.CAtlBaseModule* @this)
@@ -678,7 +669,7 @@ internal partial class Module
 
 	public static unsafe void* Data(ATL.CStringData* @this)
 	{
-		return (void*)((byte*)@this + 16);
+		return (byte*)@this + 16;
 	}
 
 	public static unsafe void InitThunk(void** ppThunk, void* pfnWin9x, void* pfnNT)
@@ -695,9 +686,9 @@ internal partial class Module
 
 	public static unsafe MSSQLCon* Construct(MSSQLCon* @this)
 	{
-		memset((void*)((byte*)@this + 50), 0, 50u);
-		memset((void*)@this, 0, 50u);
-		memset((void*)((byte*)@this + 112), 0, 50u);
+		memset((byte*)@this + 50, 0, 50u);
+		memset(@this, 0, 50u);
+		memset((byte*)@this + 112, 0, 50u);
 		*(int*)((byte*)@this + 164) = 0;
 		*(int*)((byte*)@this + 168) = 0;
 		*(int*)((byte*)@this + 172) = 0;
@@ -1023,7 +1014,7 @@ internal partial class Module
 
 	public static unsafe void* GetData(ATL._ATL_SAFE_ALLOCA_IMPL.CAtlSafeAllocBufferManager.CAtlSafeAllocBufferNode* @this)
 	{
-		return (void*)((byte*)@this + 8);
+		return (byte*)@this + 8;
 	}
 
 	public static unsafe void AllocateHeap(ATL.CTempBuffer* @this, uint nBytes)
@@ -1110,12 +1101,12 @@ internal partial class Module
 	{
 		if (fCopy)
 		{
-			VariantInit(unchecked((tagVARIANT*)@this));
+			VariantInit((tagVARIANT*)@this);
 			CheckError(VariantCopy((tagVARIANT*)@this, varSrc));
 		}
 		else
 		{
-			memcpy((void*)@this, (void*)varSrc, 16u);
+			memcpy(@this, varSrc, 16u);
 			*(short*)varSrc = 0;
 		}
 		return @this;
@@ -1156,27 +1147,19 @@ internal partial class Module
 
 	public static unsafe int AtlIsValidString(sbyte* psz, uint nMaxLength)
 	{
-		bool isValid;
-		if (psz != null)
-		{
-			isValid = IsBadStringPtrA(psz, nMaxLength) == 0;
-		}
-		else
-			isValid = false;
-
-		return isValid ? 1 : 0;
+		return psz != null && IsBadStringPtrA(psz, nMaxLength) == 0 ? 1 : 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static unsafe bool IsLocked(ATL.CStringData* @this)
 	{
-		return (*(int*)((byte*)@this + 12) < 0);
+		return *(int*)((byte*)@this + 12) < 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static unsafe bool IsShared(ATL.CStringData* @this)
 	{
-		return (*(int*)((byte*)@this + 12) > 1);
+		return *(int*)((byte*)@this + 12) > 1;
 	}
 
 	public static unsafe sbyte* GetPassword(MSSQLCon* @this)
@@ -1237,7 +1220,7 @@ internal partial class Module
 						if (previous != null)
 						{
 							*(int*)((byte*)previous + 192) = *(int*)((byte*)node + 192);
-							delete((void*)node);
+							delete(node);
 							node = (TypeNode*)*(int*)((byte*)previous + 192);
 							if (node == null)
 							{
@@ -1248,7 +1231,7 @@ internal partial class Module
 						else
 						{
 							*(int*)((byte*)pView + 244) = *(int*)((byte*)node + 192);
-							delete((void*)node);
+							delete(node);
 							node = (TypeNode*)*(int*)((byte*)pView + 244);
 							if (node == null)
 							{
@@ -1259,7 +1242,7 @@ internal partial class Module
 					}
 					else
 					{
-						delete((void*)ptr);
+						delete(ptr);
 						return 0;
 					}
 				}
@@ -1594,9 +1577,8 @@ internal partial class Module
 
 	public static unsafe ATL.CSimpleStringT* Construct(ATL.CSimpleStringT* @this, ATL.CSimpleStringT* strSrc)
 	{
-		ATL.CStringData* pNewData;
 		ATL.CStringData* pData = GetData(strSrc);
-		pNewData = AddRef(pData);
+		ATL.CStringData* pNewData = AddRef(pData);
 		Attach(@this, pNewData);
 		return @this;
 	}
@@ -1690,15 +1672,13 @@ internal partial class Module
 
 	public static unsafe ushort* AllocSysString(sbyte* pchData, int nDataLength)
 	{
-		ushort* wsSwapped;
-		int num = MultiByteToWideChar(_AtlGetConversionACP(), 0, pchData, nDataLength, ((ushort*)(0)), 0);
-		wsSwapped = SysAllocStringLen(null, unchecked((uint)(num)));
+		int num = MultiByteToWideChar(_AtlGetConversionACP(), 0, pchData, nDataLength, null, 0);
+		ushort* wsSwapped = SysAllocStringLen(null, (uint)num);
 		if (wsSwapped != null)
 		{
 			MultiByteToWideChar(_AtlGetConversionACP(), 0, pchData, nDataLength, wsSwapped, num);
 		}
-		ushort* ptr2 = wsSwapped;
-		return ptr2;
+		return wsSwapped;
 	}
 
 	public static unsafe int SafeStringLen(sbyte* psz)
@@ -1758,12 +1738,9 @@ internal partial class Module
 
 	public static unsafe sbyte* PrepareWrite(ATL.CSimpleStringT* @this, int nLength)
 	{
-		ATL.CStringData* pData;
-		int shared;
-		int shortfall;
-		pData = GetData(@this);
-		shared = 1 - *(int*)((byte*)pData + 12);
-		shortfall = *(int*)((byte*)pData + 8) - nLength;
+		ATL.CStringData* pData = GetData(@this);
+		int shared = 1 - *(int*)((byte*)pData + 12);
+		int shortfall = *(int*)((byte*)pData + 8) - nLength;
 		if ((shared | shortfall) < 0)
 		{
 			PrepareWrite2(@this, nLength);
@@ -1795,12 +1772,12 @@ internal partial class Module
 
 	public static unsafe void CopyChars(sbyte* pchDest, sbyte* pchSrc, int nChars)
 	{
-		memcpy(pchDest, pchSrc, unchecked((uint)(nChars)));
+		memcpy(pchDest, pchSrc, (uint)nChars);
 	}
 
 	public static unsafe void CopyCharsOverlapped(sbyte* pchDest, sbyte* pchSrc, int nChars)
 	{
-		memmove(pchDest, pchSrc, unchecked((uint)(nChars)));
+		memmove(pchDest, pchSrc, (uint)nChars);
 	}
 
 	public static unsafe int StringLength(sbyte* psz)
@@ -1814,9 +1791,7 @@ internal partial class Module
 
 	public static unsafe void PrepareWrite2(ATL.CSimpleStringT* @this, int nLength)
 	{
-		int nNewLength;
-		ATL.CStringData* pData;
-		pData = GetData(@this);
+		ATL.CStringData* pData = GetData(@this);
 		if (*(int*)((byte*)pData + 4) > nLength)
 		{
 			nLength = *(int*)((byte*)pData + 4);
@@ -1829,7 +1804,7 @@ internal partial class Module
 		{
 			if (*(int*)((byte*)pData + 8) < nLength)
 			{
-				nNewLength = *(int*)((byte*)pData + 8);
+				int nNewLength = *(int*)((byte*)pData + 8);
 				if (nNewLength > 1024)
 				{
 					nNewLength += 1024;
@@ -1952,12 +1927,12 @@ internal partial class Module
 
 	public static unsafe int GetBaseTypeLength(ushort* pszSource)
 	{
-		return (WideCharToMultiByte(_AtlGetConversionACP(), 0, pszSource, -1, ((sbyte*)(0)), 0, ((sbyte*)(0)), ((int*)(0))) - 1);
+		return WideCharToMultiByte(_AtlGetConversionACP(), 0, pszSource, -1, null, 0, null, null) - 1;
 	}
 
 	public static unsafe void ConvertToBaseType(sbyte* pszDest, int nDestLength, ushort* pszSrc, int nSrcLength)
 	{
-		WideCharToMultiByte(_AtlGetConversionACP(), 0, pszSrc, nSrcLength, pszDest, nDestLength, ((sbyte*)(0)), ((int*)(0)));
+		WideCharToMultiByte(_AtlGetConversionACP(), 0, pszSrc, nSrcLength, pszDest, nDestLength, null, null);
 	}
 
 	public static unsafe int GetTableIndex(MSSQLCon* @this, sbyte* TableName)
@@ -2016,11 +1991,11 @@ internal partial class Module
 		{
 			ushort* str1 = op_Implicit(s1);
 			if (str1 != null)
-				memcpy((void*)*(int*)@this, (void*)str1, (length1 + 1u) * 2u);
+				memcpy((void*)*(int*)@this, str1, (length1 + 1u) * 2u);
 
 			ushort* str2 = op_Implicit(s2);
 			if (str2 != null)
-				memcpy((void*)(*(int*)@this + (int)(length1 * 2u)), (void*)str2, (length2 + 1u) * 2u);
+				memcpy((void*)(*(int*)@this + (int)(length1 * 2u)), str2, (length2 + 1u) * 2u);
 		}
 		return @this;
 	}
@@ -2029,7 +2004,7 @@ internal partial class Module
 	{
 		if (*(int*)@this != 0)
 		{
-			return SysStringLen(unchecked((ushort*)(*(int*)@this)));
+			return SysStringLen((ushort*)*(int*)@this);
 		}
 		return 0;
 	}
@@ -2056,7 +2031,7 @@ internal partial class Module
 		{
 			if (*(int*)((byte*)sMsasInfo + i * 92 + 88) < 0)
 			{
-				int parent = 0 - *(int*)((byte*)sMsasInfo + i * 92 + 88);
+				int parent = -*(int*)((byte*)sMsasInfo + i * 92 + 88);
 				WriteDimension(@this, (MSASInfo*)((byte*)sMsasInfo + parent * 92), (sbyte*)((byte*)sMsasInfo + i * 92), i);
 			}
 		}

@@ -1,3 +1,5 @@
+using System.Runtime.InteropServices;
+
 // MSSQLCon: the ODBC connection (unixODBC; PostgreSQL stands in for SQL Server here) that makes a view of each source table.
 internal partial class Module
 {
@@ -13,7 +15,7 @@ internal partial class Module
 	}
 
 	// Connects with the DSN, owner and password; false, with the diagnostic printed, where it can't.
-	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+	[return: MarshalAs(UnmanagedType.U1)]
 	public static unsafe bool Connect(MSSQLCon* @this)
 	{
 		void* env;
@@ -42,7 +44,7 @@ internal partial class Module
 	}
 
 	// Runs a statement, its result left open; false, with the diagnostic printed, where it fails.
-	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+	[return: MarshalAs(UnmanagedType.U1)]
 	public static unsafe bool Execute(MSSQLCon* @this, sbyte* sql)
 	{
 		int stmt = *(int*)((byte*)@this + 172);
@@ -55,7 +57,7 @@ internal partial class Module
 
 	// A view <table>_v<number> of each source table, with the table's columns, those of the cube cast to the
 	// precision and scale of GetPrecisionAndScale; each pair into Mappings, the fact table's view at +191.
-	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+	[return: MarshalAs(UnmanagedType.U1)]
 	public static unsafe bool CreateViews(MSASCon* @this)
 	{
 		MSSQLCon* con = (MSSQLCon*)((byte*)@this + 904);
@@ -71,7 +73,7 @@ internal partial class Module
 			for (ushort i = 1; i <= cols; i++)
 			{
 				TypeNode* node = (TypeNode*)@new(196u);
-				memset((void*)node, 0, 196u);
+				memset(node, 0, 196u);
 				short length, type, digits, nullable;
 				ulong size;
 				SQLDescribeCol(stmt, i, (byte*)node + 4, 172, &length, &type, (uint*)&size, &digits, &nullable);
@@ -98,7 +100,7 @@ internal partial class Module
 			if (*(int*)(view + 240) == 0)
 				strcpy((sbyte*)@this + 191, view + 80);
 		}
-		delete((void*)text);
+		delete(text);
 		return true;
 	}
 }
