@@ -129,7 +129,7 @@ internal static unsafe class Tests
 		Is("Sales Cube", Str(s), "trimmed");
 	}
 
-	static void TestAyrPrecisionAndScale()
+	static void TestGetPrecisionAndScale()
 	{
 		int scale = -1;
 		short precision = -1;
@@ -151,7 +151,7 @@ internal static unsafe class Tests
 		return node;
 	}
 
-	static void TestAzbReplacesSourceColumnsAndDropsDuplicates()
+	static void TestAddTypeNodeReplacesSourceColumnsAndDropsDuplicates()
 	{
 		MsasViewInfo* view = (MsasViewInfo*)Module.@new(252u);
 		Module.memset(view, 0, 252u);
@@ -163,7 +163,7 @@ internal static unsafe class Tests
 		Is("a-999 b3 c5 d7 ", list, "columns");
 	}
 
-	static void TestAzcFindsViews()
+	static void TestGetViewNameFindsViews()
 	{
 		MSASCon* con = Sample();
 		Module.strcpy((sbyte*)con + 191, S("sales_v0"));
@@ -178,7 +178,7 @@ internal static unsafe class Tests
 		Is(false, Module.GetViewName(con, S("product"), view), "a table with no view");
 	}
 
-	static void TestBgrNumbersTables()
+	static void TestGetTableIndexNumbersTables()
 	{
 		MSSQLCon* sql = (MSSQLCon*)Module.@new(176u);
 		Module.memset(sql, 0, 176u);
@@ -186,7 +186,7 @@ internal static unsafe class Tests
 		Is("0 1 0 2", Module.GetTableIndex(sql, S("sales")) + " " + Module.GetTableIndex(sql, S("customer")) + " " + Module.GetTableIndex(sql, S("sales")) + " " + Module.GetTableIndex(sql, S("product")), "numbers");
 	}
 
-	static void TestBhdWritesModelAndMeta()
+	static void TestGenerateWritesModelAndMeta()
 	{
 		XMLGen* xml = (XMLGen*)Module.@new(12u);
 		Module.memset(xml, 0, 12u);
