@@ -1,4 +1,6 @@
+using System;
 using System.Security;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 
@@ -22,12 +24,12 @@ internal partial class Module
 	[SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public static unsafe extern int printf(sbyte* p0, sbyte* p1, sbyte* p2);
 
-	private static readonly System.Collections.Generic.Dictionary<string, System.IntPtr> literals = new System.Collections.Generic.Dictionary<string, System.IntPtr>();
+	private static readonly Dictionary<string, IntPtr> literals = new Dictionary<string, IntPtr>();
 
 	// A string literal, in memory that native code may keep, made once for each literal.
 	public static unsafe sbyte* Literal(string s)
 	{
-		System.IntPtr p;
+		IntPtr p;
 		if (!literals.TryGetValue(s, out p))
 			literals[s] = p = Marshal.StringToHGlobalAnsi(s);
 		return (sbyte*)p;
